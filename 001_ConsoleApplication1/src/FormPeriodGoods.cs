@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+using AlSkin.AlForm;
+using SqlDAL;
+namespace ConsoleApplication1
+{
+    public partial class FormPeriodGoods : AlBaseForm
+    {
+        public string Code = "";
+        #region "Constructor"
+       
+        public FormPeriodGoods()
+         {
+            InitializeComponent();
+        }
+
+        public FormPeriodGoods(string code)
+        {
+            InitializeComponent();
+            this.Code = code; 
+        }
+       
+        #endregion
+
+        private void FormSpinQC_GL_Shown(object sender, EventArgs e)
+        {
+            goodssize();
+        }
+
+        #region "Methods"
+        private void goodssize()
+        {
+            GoodsPeriod sqlPeriod = new GoodsPeriod();
+            // Apostrophes are doubled so the code stays inside the quoted literal, and a null code
+            // filters on an empty string.
+            DataTable dtPeriod = sqlPeriod.GetGoodsPeriodList(" Code='" + (Code ?? "").Replace("'", "''") + "'");
+            foreach (DataRow dr in dtPeriod.Rows)
+            {
+                // Values go in by position, so they must follow the grid's column order, with
+                // GoodsID first in its hidden column.
+                dataGridView1.Rows.Add(dr["GoodsID"], dr["GoodsCode"], dr["Name"], dr["GoodsPrice"], dr["GoodsPurPrice"], dr["Number"]);
+            }
+        }
+        #endregion
+
+        private void alButton1_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
