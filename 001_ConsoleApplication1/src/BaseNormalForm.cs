@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ConsoleApplication1
+namespace JalmeRix.FormUI
 {
     /// <summary>
     /// Base for child forms that are sized and placed to fit their parent window. The background is
@@ -55,7 +55,7 @@ namespace ConsoleApplication1
             {
                 this.Width = parentSize.Width;
             }
-            else if (this.ZoomMode == FormZoomMode.Transverse)
+            else if (this.ZoomMode == FormZoomMode.Horizontal)
             {
                 this.Width = parentSize.Width;
             }

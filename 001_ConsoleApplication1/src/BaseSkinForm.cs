@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalmeRix.FormUI;
 
-namespace ConsoleApplication1
+namespace JalmeRix.FormUI
 {
 	public class BaseSkinForm : AlSkin.AlForm.AlBaseForm
 	{
@@ -45,7 +45,7 @@ namespace ConsoleApplication1
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ConsoleApplication1.BaseSkinForm));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(BaseSkinForm));
 			SuspendLayout();
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 			BackColor = System.Drawing.Color.FromArgb(105, 152, 36);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using SqlDAL;
-using SqlDAL.Common;
 using AlSkin;
 using AlSkin.AlControl;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using JalmeRix.FormUI;
-using JalmeRix.Toolkit;
 
 namespace ConsoleApplication1
 {

@@ -17,8 +17,8 @@ namespace ConsoleApplication1
         /// Loaded by the type initializer; a missing file fails the first use of Program with a
         /// TypeInitializationException.
         /// </summary>
-        public static Image BackImage = new Bitmap(Application.StartupPath + "\\Resources\\all_back.jpg");
-        public static Image LogoImage = new Bitmap(Application.StartupPath + "\\Resources\\logo.png");
+        public static Image BackImage = new Bitmap(Application.StartupPath + "/Resources/all_back.jpg");
+        public static Image LogoImage = new Bitmap(Application.StartupPath + "/Resources/logo.png");
         public static Icon LogoIco = Properties.Resources.logo;
 
         /// <summary>

@@ -135,11 +135,11 @@ namespace ConsoleApplication1
             // disposing them.
             foreach (object c in this.panel_Main.Controls)
             {
-                if (c.GetType().BaseType.ToString() == "LuckSoft.FormUI.BaseNormalForm")
+                if (c.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseNormalForm")
                 {
                     ((BaseNormalForm)c).Close();
                 }
-                else if (c.GetType().BaseType.ToString() == "LuckSoft.FormUI.BaseSkinForm")
+                else if (c.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseSkinForm")
                 {
                     ((BaseSkinForm)c).Close();
                 }

@@ -1,0 +1,7 @@
+namespace ConsoleApplication1
+{
+    // SKELETON: to be written
+    public class FormReportSell : BaseNormalForm
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Shop.Tests
+{
+    /// <summary>Test helpers: a fresh database and answers to the program's message boxes.</summary>
+    public static class TestDb
+    {
+        /// <summary>Runs the rest of the test in a new folder holding only D/default.sql, so SQLTJ makes ./D/default.luck anew.</summary>
+        public static string Fresh()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "shop-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "D"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "D", "default.sql"), Path.Combine(dir, "D", "default.sql"));
+            Directory.SetCurrentDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// Runs act; every modal window that opens meanwhile (message boxes, dialogs) is closed after
+        /// answer has seen it. Returns the text of each message box shown.
+        /// </summary>
+        public static List<string> Modal(Action act, Action<Form> answer = null)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateOpen()))
+                {
+                    if (before.Contains(f) || !f.Modal) continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null) seen.Add((string)text.GetValue(f));
+                    else if (answer != null) answer(f);
+                    before.Add(f);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<Form> EnumerateOpen()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+    }
+}
