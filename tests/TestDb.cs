@@ -11,11 +11,23 @@ namespace Shop.Tests
     /// <summary>Test helpers: a fresh database and answers to the program's message boxes.</summary>
     public static class TestDb
     {
-        /// <summary>Runs the rest of the test in a new folder holding only D/default.sql, so SQLTJ makes ./D/default.luck anew.</summary>
+        /// <summary>
+        /// Runs the rest of the test in a new folder holding D/default.sql, so SQLTJ makes ./D/default.luck anew,
+        /// and a folder named d:\ for the registration file. The program's pictures are put beside the test host,
+        /// where Program looks for them (Application.StartupPath).
+        /// </summary>
         public static string Fresh()
         {
+            string pictures = Path.Combine(Application.StartupPath, "Resources");
+            if (!Directory.Exists(pictures))
+            {
+                Directory.CreateDirectory(pictures);
+                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources")))
+                    File.Copy(file, Path.Combine(pictures, Path.GetFileName(file)));
+            }
             string dir = Path.Combine(Path.GetTempPath(), "shop-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "D"));
+            Directory.CreateDirectory(Path.Combine(dir, "d:\\"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "D", "default.sql"), Path.Combine(dir, "D", "default.sql"));
             Directory.SetCurrentDirectory(dir);
             return dir;
