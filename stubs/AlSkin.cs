@@ -57,6 +57,11 @@ namespace AlSkin.AlControl
 
     public class AlLoadingProgress : ProgressBar
     {
+        public AlLoadingProgress()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Color BaseColor { get; set; }
 
         public void Start()

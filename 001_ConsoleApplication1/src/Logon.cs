@@ -60,18 +60,18 @@ namespace ConsoleApplication1
         private static ToolStripButton[] LauncherButtons()
         {
             return new ToolStripButton[] {
-                LauncherButton("商品管理", delegate { new Goods_Main().ShowDialog(); }),
-                LauncherButton("采购管理", delegate { new Purchase_Main().ShowDialog(); }),
-                LauncherButton("商品销售", delegate { new GoodsMain(new FormGoodsSell(0)).ShowDialog(); }),
-                LauncherButton("销售退货", delegate { new GoodsMain(new FormGoodsSell(1)).ShowDialog(); }),
-                LauncherButton("增加库存", delegate { new GoodsMain(new FormGoods_PeriodAdd(true)).ShowDialog(); }),
-                LauncherButton("减少库存", delegate { new GoodsMain(new FormGoods_PeriodAdd(false)).ShowDialog(); }),
-                LauncherButton("库存变动单", delegate { ShowPeriodList(); }),
-                LauncherButton("进货报表", delegate { new ReportPurchase_Main().ShowDialog(); }),
-                LauncherButton("销售报表", delegate { new ReportSell_Main().ShowDialog(); }),
-                LauncherButton("系统设置", delegate { new Setup_Main().ShowDialog(); }),
-                LauncherButton("操作日志", delegate { new FormSummaryList().ShowDialog(); }),
-                LauncherButton("软件注册", delegate { new FormRegistration().ShowDialog(); })
+                LauncherButton("商品", delegate { new Goods_Main().ShowDialog(); }),
+                LauncherButton("采购", delegate { new Purchase_Main().ShowDialog(); }),
+                LauncherButton("销售", delegate { new GoodsMain(new FormGoodsSell(0)).ShowDialog(); }),
+                LauncherButton("退货", delegate { new GoodsMain(new FormGoodsSell(1)).ShowDialog(); }),
+                LauncherButton("报溢", delegate { new GoodsMain(new FormGoods_PeriodAdd(true)).ShowDialog(); }),
+                LauncherButton("报损", delegate { new GoodsMain(new FormGoods_PeriodAdd(false)).ShowDialog(); }),
+                LauncherButton("盘点单", delegate { ShowPeriodList(); }),
+                LauncherButton("进货表", delegate { new ReportPurchase_Main().ShowDialog(); }),
+                LauncherButton("销售表", delegate { new ReportSell_Main().ShowDialog(); }),
+                LauncherButton("设置", delegate { new Setup_Main().ShowDialog(); }),
+                LauncherButton("日志", delegate { new FormSummaryList().ShowDialog(); }),
+                LauncherButton("注册", delegate { new FormRegistration().ShowDialog(); })
             };
         }
 
@@ -84,12 +84,12 @@ namespace ConsoleApplication1
         }
 
         /// <summary>
-        /// 库存变动单列表，双击查看单据商品
+        /// 盘点单列表，双击查看单据商品
         /// </summary>
         private static void ShowPeriodList()
         {
             GH_ZL list = new GH_ZL();
-            list.Text = "库存变动单";
+            list.Text = "盘点单";
             GoodsMain host = new GoodsMain(list);
             list.shown("select Code from Period order by id desc", "Code", "Code");
             list.listBox1.DoubleClick += delegate
