@@ -299,8 +299,8 @@ namespace ConsoleApplication1
             this.timer_bar1.Start();
             try
             {
-                // The source is always this fixed file under the startup folder.
-                string sourceFileName = Application.StartupPath + @"\D\default.luck";
+                // The source is the database file that SQLTJ opens, relative to the working directory.
+                string sourceFileName = "./D/default.luck";
                 // Passing true overwrites an existing file at the chosen path.
                 System.IO.File.Copy(sourceFileName, this.textBox_BakPath.Text, true);//可覆盖
                 errMsg = "";
@@ -381,14 +381,21 @@ namespace ConsoleApplication1
 
         private void Button_Req_Click(object sender, EventArgs e)
         {
+            errMsg = "";
             this.timer_bar2.Start();
+            try
+            {
+                System.IO.File.Copy(this.textBox_Req.Text, "./D/default.luck", true);
+            }
+            catch (Exception ex)
+            {
+                errMsg = ex.Message;
+            }
         }
 
         private Timer timer_bar2;
         private void timer_bar2_Tick(object sender, EventArgs e)
         {
-            // errMsg is shared with the backup path, so this reads whatever the last backup left
-            // in it.
             if (errMsg != "" && errMsg != "ok")
             {
                 this.timer_bar2.Stop();
