@@ -25,28 +25,6 @@ namespace Shop.Tests
             Program.Load_Variable();
         }
 
-        /// <summary>Answers every message box with OK (TestDb.Modal closes them, which is Cancel) and returns their texts.</summary>
-        static List<string> ConfirmAll(Action act)
-        {
-            List<string> seen = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text == null || !f.Modal || f.DialogResult == DialogResult.OK) continue;
-                    seen.Add((string)text.GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
-        }
-
         static int GoodsCount()
         {
             return new Goods().GetItem("").Rows.Count;
@@ -122,7 +100,7 @@ namespace Shop.Tests
                 DataGridView grid = Find<DataGridView>(f, "dataGridView_Member");
                 grid.Rows[0].Selected = true;
                 ToolStrip bar = Find<ToolStrip>(f, "alLuckToolStrip1");
-                List<string> seen = ConfirmAll(() => bar.Items["toolStripButton_Delete"].PerformClick());
+                List<string> seen = TestDb.Modal(() => bar.Items["toolStripButton_Delete"].PerformClick());
                 Assert.Equal("数据已成功删除。", seen[1]);
                 Assert.False(new Goods().GetItem("").Columns.Contains("C_Card"));
                 Assert.Equal(0, grid.Rows.Count);

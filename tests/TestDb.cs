@@ -34,8 +34,8 @@ namespace Shop.Tests
         }
 
         /// <summary>
-        /// Runs act; every modal window that opens meanwhile (message boxes, dialogs) is closed after
-        /// answer has seen it. Returns the text of each message box shown.
+        /// Runs act; every modal window that opens meanwhile is closed: a message box with OK, a dialog
+        /// after answer has seen it. Returns the text of each message box shown.
         /// </summary>
         public static List<string> Modal(Action act, Action<Form> answer = null)
         {
@@ -50,9 +50,14 @@ namespace Shop.Tests
                 {
                     if (before.Contains(f) || !f.Modal) continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null) seen.Add((string)text.GetValue(f));
-                    else if (answer != null) answer(f);
                     before.Add(f);
+                    if (text != null)
+                    {
+                        seen.Add((string)text.GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                        continue;
+                    }
+                    if (answer != null) answer(f);
                     f.Close();
                 }
             };
