@@ -52,5 +52,21 @@ namespace Shop.Tests
             Assert.Empty(Application.OpenForms.OfType<Main>());
             logon.Close();
         }
+
+        [Fact]
+        public void RegistrationShowsTheSerialAndRefusesAWrongCode()
+        {
+            LogOn("admin").Close();
+            Program.CurrMaster = new SqlDAL.Master().GetModel("admin");
+            Program.LoadGlobalState();
+            Assert.False(Program.IsReg);
+            FormRegistration registration = new FormRegistration();
+            registration.Show();
+            Assert.Equal(Program.ProID, registration.textBox_ID.Text);
+            registration.TextBox_Name.Text = "12345";
+            Assert.Equal(new[] { "注册码填写错误！" }, TestDb.Modal(() => registration.button9.PerformClick()));
+            Assert.Equal("", registration.TextBox_Name.Text);
+            registration.Close();
+        }
     }
 }
