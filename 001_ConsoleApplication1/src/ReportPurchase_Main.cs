@@ -69,7 +69,7 @@ namespace ConsoleApplication1
             string name = button.Name;
             if (name != null)
             {
-                if (!(name == "toolStripButton_Reduction"))
+                if (!(name == "toolStripButton_Purchase"))
                 {
                     return;
                 }

@@ -103,7 +103,7 @@ namespace ConsoleApplication1
             switch (btn.Name)
             {
                 
-                case "toolStripButton_Reduction":
+                case "toolStripButton_Purchase":
                     showForm(new FormReportSell(), FormZoomMode.Both);
                     break;
 
