@@ -71,6 +71,7 @@ namespace ConsoleApplication1
             this.button5.TabIndex = 1011;
             this.button5.Text = "查  询";
             this.button5.UseVisualStyleBackColor = false;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // textBox1
             // 
@@ -78,6 +79,7 @@ namespace ConsoleApplication1
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(236, 21);
             this.textBox1.TabIndex = 1010;
+            this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
             // 
             // label1
             // 
@@ -112,6 +114,8 @@ namespace ConsoleApplication1
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(716, 333);
             this.dataGridView1.TabIndex = 1006;
+            this.dataGridView1.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView2_CellMouseClick);
+            this.dataGridView1.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView2_CellMouseDoubleClick);
             // 
             // Column_id
             // 

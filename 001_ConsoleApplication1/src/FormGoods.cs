@@ -76,11 +76,11 @@ namespace ConsoleApplication1
             strWhere = string.Format(strWhere, textBox1.Text.Replace("'", "''"));
             DataTable dt = new Goods().GetGoodsList(strWhere);
             // The values must follow the designer column order: id, tick, code, name, brand,
-            // price, class, stock. The 0 starts each tick box unticked.
+            // price, class, stock. The false starts each tick box unticked.
             foreach (DataRow row in dt.Rows)
                 dataGridView1.Rows.Add(
                     row["GoodsID"],
-                    0,
+                    false,
                     row["Code"],
                     row["Name"],
                     row["BrandName"],

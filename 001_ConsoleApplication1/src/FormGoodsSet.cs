@@ -54,7 +54,7 @@ namespace ConsoleApplication1
             }
             else
             {
-                SqlDAL.GoodsInfo goods = new SqlDAL.GoodsInfo(this.TextBox_Code.Text, decimal.Parse(this.TextBox_Price.Text), this.textBox_Unit.Text, this.TextBox_Name.Text, this.textBox_Remark.Text, long.Parse(this.comboBox_Level.SelectedValue.ToString()), long.Parse(this.comboBox_Brand.SelectedValue.ToString()), this.comboBox_Brand.Text, this.comboBox_Level.Text, decimal.Parse(this.TextBox_Capacity.Text), decimal.Parse(this.myNumberTextBox_PurPrice.Text), this.checkBox1.Checked);
+                SqlDAL.GoodsInfo goods = new SqlDAL.GoodsInfo(this.TextBox_Code.Text, decimal.Parse(this.TextBox_Price.Text), this.textBox_Unit.Text, this.TextBox_Name.Text, this.textBox_Remark.Text, long.Parse(this.comboBox_Level.SelectedValue.ToString()), long.Parse(this.comboBox_Brand.SelectedValue.ToString()), this.comboBox_Brand.Text, this.comboBox_Level.Text.TrimStart('-'), decimal.Parse(this.TextBox_Capacity.Text), decimal.Parse(this.myNumberTextBox_PurPrice.Text), this.checkBox1.Checked);
                 // If no item was passed in, the form adds a new item; otherwise it updates the one
                 // given.
                 if (this._goods == null)
@@ -95,6 +95,11 @@ namespace ConsoleApplication1
                     goods.id = this._goods.id;
                     if (new SqlDAL.Goods().Update(goods))
                     {
+                        // Update writes no custom field values, so they are saved here as Add does.
+                        foreach (DictionaryEntry entry in this.GetCustomHash())
+                        {
+                            SqlDAL.SQLTJ.SqlUpdate("Goods", entry.Key + "='" + entry.Value.ToString().Replace("'", "''") + "'", "id=" + goods.id);
+                        }
                         new SqlDAL.SummaryLog().Add(new SqlDAL.SummaryLogInfo("修改商品；新商品名称：" + goods.Name + "旧商品名称：" + this._goods.Name + ",商品编号：" + goods.Code, DateTime.Now, Program.CurrMaster, 1));
                         MessageBox.Show("修改成功", "");
                         this.Close();
@@ -201,6 +206,8 @@ namespace ConsoleApplication1
                 // when an item is added.
                 this.TextBox_Code.ReadOnly = true;
                 this.checkBox1.Checked = this._goods.Discount;
+                this.comboBox_Level.SelectedValue = this._goods.ClassID.ToString();
+                this.TextBox_Capacity.Text = this._goods.Capacity.ToString();
                 // Custom field values are read from the item's own row, with one column for each
                 // Field name.
                 DataRow dataRow = new SqlDAL.Goods().GetItem(" ID=" + this._goods.id).Rows[0];
@@ -348,6 +355,7 @@ namespace ConsoleApplication1
         private void button_Brand_Click(object sender, EventArgs e)
         {
             GH_Brand gh_Brand = new GH_Brand();
+            gh_Brand.listdbclick += new listHdel(this.brand_click);
             GoodsMain goodsMain = new GoodsMain(gh_Brand);
             gh_Brand.Height = goodsMain.panel_Main.Height;
             goodsMain.ShowDialog();
@@ -422,6 +430,8 @@ namespace ConsoleApplication1
             this.TextBox_Price = new ConsoleApplication1.MyNumberTextBox();
             this.alGroupBox1 = new AlSkin.AlControl.AlGroupBox();
             this.comboBox_Brand = new System.Windows.Forms.ComboBox();
+            this.button9 = new AlSkin.AlControl.AlButton();
+            this.button8 = new AlSkin.AlControl.AlButton();
             this.SuspendLayout();
             // 
             // label1
@@ -665,13 +675,43 @@ namespace ConsoleApplication1
             this.comboBox_Brand.Size = new System.Drawing.Size(121, 20);
             this.comboBox_Brand.TabIndex = 60;
             // 
+            // button9
+            // 
+            this.button9.BackColor = System.Drawing.Color.Transparent;
+            this.button9.BaseColor = System.Drawing.Color.Teal;
+            this.button9.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button9.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button9.Location = new System.Drawing.Point(310, 342);
+            this.button9.Name = "button9";
+            this.button9.Size = new System.Drawing.Size(77, 28);
+            this.button9.TabIndex = 1007;
+            this.button9.Text = "保  存";
+            this.button9.UseVisualStyleBackColor = false;
+            this.button9.Click += new System.EventHandler(this.button9_Click);
+            // 
+            // button8
+            // 
+            this.button8.BackColor = System.Drawing.Color.Transparent;
+            this.button8.BaseColor = System.Drawing.Color.Teal;
+            this.button8.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button8.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button8.Location = new System.Drawing.Point(402, 342);
+            this.button8.Name = "button8";
+            this.button8.Size = new System.Drawing.Size(77, 28);
+            this.button8.TabIndex = 1008;
+            this.button8.Text = "关  闭";
+            this.button8.UseVisualStyleBackColor = false;
+            this.button8.Click += new System.EventHandler(this.button8_Click);
+            // 
             // FormGoodsSet
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ClientSize = new System.Drawing.Size(489, 340);
+            this.ClientSize = new System.Drawing.Size(489, 376);
+            this.Controls.Add(this.button8);
+            this.Controls.Add(this.button9);
             this.Controls.Add(this.alGroupBox1);
             this.Controls.Add(this.checkBox1);
             this.Controls.Add(this.comboBox_Brand);
@@ -731,5 +771,7 @@ namespace ConsoleApplication1
         private System.Windows.Forms.CheckBox checkBox1;
         private AlSkin.AlControl.AlGroupBox alGroupBox1;
         private System.Windows.Forms.ComboBox comboBox_Brand;
+        private AlSkin.AlControl.AlButton button9;
+        private AlSkin.AlControl.AlButton button8;
     }
 }

@@ -30,6 +30,12 @@ namespace ConsoleApplication1
             this.Close();
         }
 
+        private void GoodsMain_Load(object sender, EventArgs e)
+        {
+            // Mono's ShowDialog disables every other open form, the hosted page too.
+            this.ChildForm.Enabled = true;
+        }
+
         private void InitializeComponent()
         {
             this.panel_Main = new System.Windows.Forms.Panel();
@@ -50,6 +56,7 @@ namespace ConsoleApplication1
             this.MinimizeBox = false;
             this.Name = "GoodsMain";
             this.ShowInTaskbar = false;
+            this.Load += new System.EventHandler(this.GoodsMain_Load);
             this.ResumeLayout(false);
         }
     }
