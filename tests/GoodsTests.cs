@@ -28,31 +28,6 @@ namespace Shop.Tests
             c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
         }
 
-        /// <summary>
-        /// Like TestDb.Modal for message boxes, for use inside a dialog's answer: Mono runs no
-        /// timer tick while another is running, so the boxes are closed when the loop goes idle.
-        /// </summary>
-        static List<string> Answered(Action act)
-        {
-            var seen = new List<string>();
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            EventHandler idle = delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (before.Contains(f) || !f.Modal || text == null) continue;
-                    seen.Add((string)text.GetValue(f));
-                    before.Add(f);
-                    f.Close();
-                }
-            };
-            Application.Idle += idle;
-            try { act(); }
-            finally { Application.Idle -= idle; }
-            return seen;
-        }
-
         static void LogOn()
         {
             TestDb.Fresh();
@@ -216,7 +191,7 @@ namespace Shop.Tests
                 loaded = color.Text;
                 color.Text = "绿";
                 edit.TextBox_Name.Text = "青苹果";
-                seen = Answered(() => F<Button>(edit, "button9").PerformClick());
+                seen = TestDb.Modal(() => F<Button>(edit, "button9").PerformClick());
             });
             Assert.Contains("修改成功", seen);
             Assert.Equal("红", loaded);
@@ -280,7 +255,7 @@ namespace Shop.Tests
             TestDb.Modal(() => F<ToolStripMenuItem>(list, "修改编号ToolStripMenuItem").PerformClick(), h =>
             {
                 F<TextBox>(h, "textBox_New").Text = "A9";
-                seen = Answered(() => F<Button>(h, "button1").PerformClick());
+                seen = TestDb.Modal(() => F<Button>(h, "button1").PerformClick());
             });
             Assert.Contains("修改成功", seen);
             Assert.False(new Goods().Exists("A1"));

@@ -42,10 +42,10 @@ namespace Shop.Tests
             List<string> seen = new List<string>();
             HashSet<Form> before = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) before.Add(f);
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            bool answering = false;
+            EventHandler idle = delegate
             {
+                if (answering) return;
                 foreach (Form f in new List<Form>(EnumerateOpen()))
                 {
                     if (before.Contains(f) || !f.Modal) continue;
@@ -57,13 +57,25 @@ namespace Shop.Tests
                         f.DialogResult = DialogResult.OK;
                         continue;
                     }
-                    if (answer != null) answer(f);
+                    answering = true;
+                    try { if (answer != null) answer(f); }
+                    finally { answering = false; }
                     f.Close();
                 }
             };
+            // Mono runs neither a tick nor an idle event inside one of its own kind, so both check:
+            // a modal loop opened inside answer is still seen.
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += idle;
             timer.Start();
+            Application.Idle += idle;
             try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally
+            {
+                Application.Idle -= idle;
+                timer.Dispose();
+            }
             return seen;
         }
 

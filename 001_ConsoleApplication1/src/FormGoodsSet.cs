@@ -93,13 +93,8 @@ namespace ConsoleApplication1
                     // The existing item's id is carried over so the update targets the same
                     // record.
                     goods.id = this._goods.id;
-                    if (new SqlDAL.Goods().Update(goods))
+                    if (new SqlDAL.Goods().Update(goods, this.GetCustomHash()))
                     {
-                        // Update writes no custom field values, so they are saved here as Add does.
-                        foreach (DictionaryEntry entry in this.GetCustomHash())
-                        {
-                            SqlDAL.SQLTJ.SqlUpdate("Goods", entry.Key + "='" + entry.Value.ToString().Replace("'", "''") + "'", "id=" + goods.id);
-                        }
                         new SqlDAL.SummaryLog().Add(new SqlDAL.SummaryLogInfo("修改商品；新商品名称：" + goods.Name + "旧商品名称：" + this._goods.Name + ",商品编号：" + goods.Code, DateTime.Now, Program.CurrMaster, 1));
                         MessageBox.Show("修改成功", "");
                         this.Close();

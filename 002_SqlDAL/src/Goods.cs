@@ -86,6 +86,15 @@ namespace SqlDAL
             string strSql = "insert into Goods (Code,Price,[Unit],[Name],Remark,ClassID,BrandID,BrandName,ClassName,Capacity,PurPrice,Discount) values ('{0}',{1},'{2}','{3}','{4}',{5},{6},'{7}','{8}',{9},{10},{11})";
             strSql = string.Format(strSql, SQLTJ.SafeText(model.Code), model.Price, SQLTJ.SafeText(model.Unit), SQLTJ.SafeText(model.Name), SQLTJ.SafeText(model.Remark), model.ClassID, model.BrandID,SQLTJ.SafeText(model.BrandName),SQLTJ.SafeText(model.ClassName),model.Capacity,model.PurPrice, model.Discount);
             sql.Add(strSql);
+            AddCustomSql(sql, model.Code, customHash);
+            return SQLTJ.sql_load(sql);
+         }
+
+        /// <summary>
+        /// 自定义列的值
+        /// </summary>
+        private static void AddCustomSql(List<string> sql, string code, Hashtable customHash)
+        {
             CustomField customField = new CustomField();
             DataTable dt = customField.GetCustomFieldList("");//获得自定义列类型
             if (dt.Rows.Count>0)
@@ -102,11 +111,10 @@ namespace SqlDAL
                     }
                     i++;
                 }
-                customSql.Append(" where Code='" + SQLTJ.SafeText(model.Code) + "'");
+                customSql.Append(" where Code='" + SQLTJ.SafeText(code) + "'");
                 sql.Add(customSql.ToString());
             }
-            return SQLTJ.sql_load(sql);
-         }
+        }
         /// <summary>
         /// 更新一条数据
         /// </summary>
@@ -115,6 +123,16 @@ namespace SqlDAL
             string strSql = "Update Goods set [Code]='{0}',[Price]={1},[Unit]='{2}',[Name]='{3}',Remark='{4}',ClassID={5},BrandID={6},BrandName='{7}',ClassName='{8}',Capacity={9},PurPrice={10},Discount={11} where id={12}";
             strSql = string.Format(strSql, SQLTJ.SafeText(model.Code), model.Price, SQLTJ.SafeText(model.Unit), SQLTJ.SafeText(model.Name), SQLTJ.SafeText(model.Remark), model.ClassID, model.BrandID,SQLTJ.SafeText(model.BrandName),SQLTJ.SafeText(model.ClassName),model.Capacity,model.PurPrice, model.Discount,model.id);
             return SQLTJ.sql_load(strSql);
+        }
+
+        /// <summary>
+        /// 更新一条数据及其自定义列
+        /// </summary>
+        public bool Update(GoodsInfo model, Hashtable customHash)
+        {
+            List<string> sql = new List<string>();
+            AddCustomSql(sql, model.Code, customHash);
+            return Update(model) && (sql.Count == 0 || SQLTJ.sql_load(sql));
         }
 
         /// <summary>
