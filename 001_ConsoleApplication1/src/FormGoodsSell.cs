@@ -87,9 +87,9 @@ namespace ConsoleApplication1
                 {
                     isAdd = false;                                       
 
-                    // Goods out of stock are only collected for the warning when negative stock is
-                    // not allowed.
-                    if (int.Parse(dr["Number"].ToString()) < 1 && !Funchant.Number_Neg)
+                    // Goods out of stock are only collected for the warning on a sale when negative
+                    // stock is not allowed.
+                    if (int.Parse(dr["Number"].ToString()) < 1 && !Funchant.Number_Neg && _type == 0)
                     {str += str == "" ? dr["Code"].ToString() : "," + dr["Code"].ToString(); }
                     else
                     {
@@ -102,14 +102,15 @@ namespace ConsoleApplication1
                                 // When stock is already used up by the quantity in the grid, one
                                 // price and one unit are subtracted here so that the additions
                                 // after the loop cancel out and the totals stay unchanged.
-                                if (int.Parse(dr["Number"].ToString()) <= int.Parse(r.Cells["Column_Number"].Value.ToString()) && !Funchant.Number_Neg)
+                                if (int.Parse(dr["Number"].ToString()) <= int.Parse(r.Cells["Column_Number"].Value.ToString()) && !Funchant.Number_Neg && _type == 0)
                                 {
                                     str += str == "" ? dr["Code"].ToString() : "," + dr["Code"].ToString();
                                     TotalMoney -= decimal.Parse(dr["Price"].ToString());
                                     TotalNumber--;
                                 }
                                 else
-                                { r.Cells["Column_Number"].Value = int.Parse(r.Cells["Column_Number"].Value.ToString()) + 1; }
+                                { r.Cells["Column_Number"].Value = int.Parse(r.Cells["Column_Number"].Value.ToString()) + 1;
+                                  r.Cells["Column_Money"].Value = (decimal.Parse(r.Cells["Column_Price"].FormattedValue.ToString()) * int.Parse(r.Cells["Column_Number"].Value.ToString())).ToString("0.00"); }
 
 
 
@@ -170,7 +171,7 @@ namespace ConsoleApplication1
                 {
                     decimal newTotalMoney=decimal.Parse(dr.Cells["Column_Money"].Value.ToString());
                     GoodsDes.Add(new GoodsSellInfo(selllog.Code, long.Parse(dr.Cells["id"].Value.ToString()),
-                        newTotalMoney/newNumber, newNumber, newTotalMoney, Boolean.Parse(dr.Cells["Column_Type"].FormattedValue.ToString())));
+                        newTotalMoney/newNumber, newNumber, newTotalMoney, false));
                 }
             }
 
@@ -234,11 +235,11 @@ namespace ConsoleApplication1
 
         private void FormSpin_RK_Load(object sender, EventArgs e)
         {
-            label_Code.Text = "S" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            label_Code.Text = (_type == 0 ? "S" : "J") + DateTime.Now.ToString("yyyyMMddHHmmss");
             dataGridView1.Columns["Column_Money"].ReadOnly = Funchant.Price_Mod;
-            // Price and money can be edited only when Funchant.PurPrice_Mod is set.
-            dataGridView1.Columns["Column_Price"].ReadOnly = !Funchant.PurPrice_Mod;
-            dataGridView1.Columns["Column_Money"].ReadOnly = !Funchant.PurPrice_Mod;
+            // Price and money can be edited only when Funchant.Price_Mod is set.
+            dataGridView1.Columns["Column_Price"].ReadOnly = !Funchant.Price_Mod;
+            dataGridView1.Columns["Column_Money"].ReadOnly = !Funchant.Price_Mod;
             if (_type == 0)
             {
                 this.Text = "商品销售";
@@ -280,7 +281,7 @@ namespace ConsoleApplication1
             }
             
             //数量大于库存数量，则提醒并取消
-            if (!Funchant.Number_Neg)
+            if (!e.Cancel && !Funchant.Number_Neg && _type == 0)
             {
                 if (e.ColumnIndex == dataGridView1.ColumnCount - 2)
                 {

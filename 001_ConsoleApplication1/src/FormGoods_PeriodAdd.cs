@@ -93,7 +93,7 @@ namespace ConsoleApplication1
                     {
                         // The values must follow the grid's column order, with the quantity last.
                         // A new row starts at quantity 1.
-                        dataGridView1.Rows.Add(dr1["GoodsID"], dr1["Code"], dr1["Name"], dr1["BrandName"], dr1["ClassName"], dr1["Capacity"], dr1["Price"],1);
+                        dataGridView1.Rows.Add(dr1["GoodsID"], dr1["Code"], dr1["Name"], dr1["BrandName"], dr1["ClassName"], dr1["Unit"], dr1["Price"],1);
                     }
                     TotalNumber++;
                 }

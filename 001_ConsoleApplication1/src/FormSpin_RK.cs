@@ -103,8 +103,9 @@ namespace ConsoleApplication1
                                 else
                                 {
                                     // Picking goods already in the grid adds one to that line
-                                    // instead of adding a second line.
+                                    // instead of adding a second line; the amount follows the quantity.
                                     r.Cells["Column_Number"].Value = int.Parse(r.Cells["Column_Number"].Value.ToString()) + 1;
+                                    r.Cells["Column_Money"].Value = (decimal.Parse(r.Cells["Column_PurPrice"].FormattedValue.ToString()) * int.Parse(r.Cells["Column_Number"].Value.ToString())).ToString("0.00");
                                 }
                                 isHav = true;
                                 break;
@@ -162,7 +163,7 @@ namespace ConsoleApplication1
                 if (intNum != 0)
                 {
                     decimal dPrice = decimal.Parse(r.Cells["Column_Money"].Value.ToString());
-                    GoodsDes.Add(new GoodsDepositInfo(depositlog.Code, long.Parse(r.Cells["id"].Value.ToString()), dPrice / intNum, intNum, dPrice, bool.Parse(r.Cells["Column_Type"].FormattedValue.ToString())));
+                    GoodsDes.Add(new GoodsDepositInfo(depositlog.Code, long.Parse(r.Cells["id"].Value.ToString()), dPrice / intNum, intNum, dPrice, false));
                 }
             }            
             if (!(new GoodsDeposit()).Adds(depositlog, GoodsDes))
@@ -198,6 +199,9 @@ namespace ConsoleApplication1
                 }
                 // This keeps the header code in step with the new number shown.
                 this.depositlog.Code = label_Code.Text;
+                dataGridView1.Rows.Clear();
+                TotalNumber = 0;
+                TotalMoney = 0;
                 label_TotalNum.Text = "合计数量：0";
                 label_TotalMon.Text = "合计金额：￥0.00";
             }
@@ -257,7 +261,7 @@ namespace ConsoleApplication1
         private void FormSpin_RK_Load(object sender, EventArgs e)
         {
             // Unit price and amount cells are editable only when Funchant.PurPrice_Mod allows it.
-            dataGridView1.Columns["Column_Price"].ReadOnly = !Funchant.PurPrice_Mod;
+            dataGridView1.Columns["Column_PurPrice"].ReadOnly = !Funchant.PurPrice_Mod;
             dataGridView1.Columns["Column_Money"].ReadOnly = !Funchant.PurPrice_Mod;
             // Any other _type keeps the designer's title and the placeholder code text.
             if (_type == 0)

@@ -68,7 +68,7 @@ namespace ConsoleApplication1
             {
                 file = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
                 file += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";
-                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Number * -1, System.DateTime.Now, 5, order.MasterID, SqlText.Quote(order.MasterName));
+                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Number * -t, System.DateTime.Now, order.Type == 0 ? 5 : 6, order.MasterID, SqlText.Quote(order.MasterName));
                 sqls.Add(file);
                 file = "insert into GoodsSell (Code,GoodsID,Price,[Number],[Money],Type) values('{0}',{1},{2},{3},{4},{5})";
                 file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Price, demol.Number, demol.Money, demol.Type);

@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using ConsoleApplication1;
+using SqlDAL;
+using Xunit;
+
+namespace Shop.Tests
+{
+    /// <summary>Purchase, sale and stock-change orders through their forms (FormSpin_RK, FormGoodsSell, FormGoods_PeriodAdd).</summary>
+    public class OrderTests
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>Fresh database, admin logged on, settings loaded; goods 1 (A1, 50, cost 30, 件) and 2 (B1, 20, cost 12, 条), no stock.</summary>
+        static void Setup()
+        {
+            TestDb.Fresh();
+            Program.CurrMaster = new Master().GetModel("admin");
+            Program.Load_Variable();
+            new Goods().Add(new GoodsInfo("A1", 50m, "件", "衬衫", "", 0, 0, "", "", 2m, 30m, false), new Hashtable());
+            new Goods().Add(new GoodsInfo("B1", 20m, "条", "领带", "", 0, 0, "", "", 3m, 12m, false), new Hashtable());
+        }
+
+        static void Settings(bool numberNeg, bool purPriceMod, bool priceMod)
+        {
+            new Arguments().Update(new ArgumentsInfo(numberNeg, purPriceMod, priceMod));
+            Program.Load_Variable();
+        }
+
+        static object Call(object f, string name, params object[] args)
+        {
+            return f.GetType().GetMethod(name, Private).Invoke(f, args);
+        }
+
+        static DataGridView Grid(Form f)
+        {
+            return (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+        }
+
+        static int Stock(int id)
+        {
+            return new GoodsStock().StockNumber(id);
+        }
+
+        /// <summary>Opens an order form with its supplier (FormSpin_RK) or staff member (FormGoodsSell) set through the picker's callback.</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            if (f is FormSpin_RK) Call(f, "supply_celldbclick", "华强供应", 1L);
+            if (f is FormGoodsSell) Call(f, "cell_dbclick", "张三", 1L);
+            return f;
+        }
+
+        /// <summary>Picks the goods the given number of times, as FormGoods' double-click calls back; returns the messages shown.</summary>
+        static List<string> Pick(Form f, string ids, int times = 1)
+        {
+            return TestDb.Modal(() => { for (int i = 0; i < times; i++) Call(f, "DataRow_Add", ids, "Goods"); });
+        }
+
+        /// <summary>Clicks the save button (toolStripButton_Delete, wired to button3_Click); returns the messages shown.</summary>
+        static List<string> Save(Form f)
+        {
+            return TestDb.Modal(() => ((ToolStripButton)f.GetType().GetField("toolStripButton_Delete", Private).GetValue(f)).PerformClick());
+        }
+
+        /// <summary>Types text into the first line's quantity cell and runs the form's CellValidating handler as the .NET grid does
+        /// (Mono's grid commits the text before validating). Returns whether the edit was refused.</summary>
+        static bool EditNumber(Form f, string text, out List<string> msgs)
+        {
+            DataGridView g = Grid(f);
+            g.CurrentCell = g.Rows[0].Cells["Column_Number"];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), Private, null, new object[] { g.CurrentCell.ColumnIndex, 0, text }, null);
+            msgs = TestDb.Modal(() => Call(f, "dataGridView1_CellValidating", g, e));
+            g.CancelEdit();
+            return e.Cancel;
+        }
+
+        /// <summary>A purchase of the goods, each picked the given number of times.</summary>
+        static void Buy(string ids, int times)
+        {
+            FormSpin_RK f = Open(new FormSpin_RK(0));
+            Pick(f, ids, times);
+            Save(f);
+        }
+
+        static DataRow LastChange()
+        {
+            DataTable t = SQLTJ.SqlSelect("select OrderCode, GoodsID, [Number], Type from StockChange order by id desc");
+            return t.Rows[0];
+        }
+
+        [Fact]
+        public void PurchaseRaisesStockAtTheUnitCostAndTheNextOrderStartsEmpty()
+        {
+            Setup();
+            FormSpin_RK f = Open(new FormSpin_RK(0));
+            Assert.StartsWith("R", f.label_Code.Text);
+            Pick(f, "1,2", 10);
+            Assert.Equal("300.00", Grid(f).Rows[0].Cells["Column_Money"].Value);
+            Assert.Equal(new[] { "保存成功" }, Save(f));
+            Assert.Equal(10, Stock(1));
+            Assert.Equal(10, Stock(2));
+            DataRow line = new GoodsDeposit().GetGoodsDepositList("GoodsID=1").Rows[0];
+            Assert.Equal(30m, (decimal)line["PurPrice"]);
+            Assert.Equal(0, Grid(f).Rows.Count);
+
+            Call(f, "supply_celldbclick", "华强供应", 1L);
+            Pick(f, "1");
+            Assert.Equal(new[] { "保存成功" }, Save(f));
+            Assert.Equal(11, Stock(1));
+            DataTable orders = new GoodsDeposit().GetDepositList("");
+            Assert.Equal("1", orders.Rows[1]["TotalNumber"].ToString());
+            Assert.Equal(30m, (decimal)orders.Rows[1]["TotalMoney"]);
+        }
+
+        [Fact]
+        public void ReturnToSupplierLowersStock()
+        {
+            Setup();
+            Buy("1,2", 10);
+            FormSpin_RK f = Open(new FormSpin_RK(1));
+            Assert.StartsWith("B", f.label_Code.Text);
+            Pick(f, "1,2", 2);
+            Assert.Equal(new[] { "保存成功" }, Save(f));
+            Assert.Equal(8, Stock(1));
+            Assert.Equal(8, Stock(2));
+        }
+
+        [Fact]
+        public void SaleLowersStockAtTheSalePrice()
+        {
+            Setup();
+            Buy("1", 10);
+            FormGoodsSell f = Open(new FormGoodsSell(0));
+            Assert.StartsWith("S", f.label_Code.Text);
+            Assert.Empty(Pick(f, "1", 3));
+            Assert.Equal(new[] { "保存成功！" }, Save(f));
+            Assert.Equal(7, Stock(1));
+            DataRow line = new GoodsSell().GetGoodsSellList("GoodsID=1").Rows[0];
+            Assert.Equal(50m, (decimal)line["Price"]);
+            Assert.Equal(150m, (decimal)line["Money"]);
+            Assert.Equal("-3 5", LastChange()["Number"] + " " + LastChange()["Type"]);
+        }
+
+        [Fact]
+        public void SalesReturnRaisesStockEvenWithoutStock()
+        {
+            Setup();
+            FormGoodsSell f = Open(new FormGoodsSell(1));
+            Assert.StartsWith("J", f.label_Code.Text);
+            Assert.Empty(Pick(f, "1", 2));
+            Assert.False(EditNumber(f, "4", out List<string> msgs));
+            Assert.Empty(msgs);
+            Assert.Equal(new[] { "保存成功！" }, Save(f));
+            Assert.Equal(2, Stock(1));
+            Assert.Equal("2 6", LastChange()["Number"] + " " + LastChange()["Type"]);
+        }
+
+        [Fact]
+        public void StockGainAddsStockAndItsLinesShowInFormPeriodGoods()
+        {
+            Setup();
+            FormGoods_PeriodAdd f = new FormGoods_PeriodAdd(true);
+            f.Show();
+            Pick(f, "1", 5);
+            Assert.Equal("件", Grid(f).Rows[0].Cells["Column_Sizes"].Value);
+            string code = f.label_Code.Text;
+            Assert.Equal(new[] { "保存成功" }, Save(f));
+            Assert.Equal(5, Stock(1));
+
+            FormPeriodGoods lines = new FormPeriodGoods(code);
+            lines.Show();
+            Application.DoEvents();
+            Assert.Equal(1, Grid(lines).Rows.Count);
+            Assert.Equal("A1 5", Grid(lines).Rows[0].Cells["Column_Code"].Value + " " + Grid(lines).Rows[0].Cells["Column_Number"].Value);
+        }
+
+        [Fact]
+        public void StockLossLowersStock()
+        {
+            Setup();
+            FormGoods_PeriodAdd gain = new FormGoods_PeriodAdd(true);
+            gain.Show();
+            Pick(gain, "1", 5);
+            Save(gain);
+            FormGoods_PeriodAdd f = new FormGoods_PeriodAdd(false);
+            f.Show();
+            Pick(f, "1");
+            Assert.Equal(new[] { "保存成功" }, Save(f));
+            Assert.Equal(4, Stock(1));
+        }
+
+        [Fact]
+        public void PickingGoodsWithoutStockIsRefusedForSaleAndSupplierReturnUntilNegativeStockIsOn()
+        {
+            Setup();
+            foreach (Form f in new Form[] { Open(new FormSpin_RK(1)), Open(new FormGoodsSell(0)) })
+            {
+                Assert.Contains("A1", Assert.Single(Pick(f, "1")));
+                Assert.Equal(0, Grid(f).Rows.Count);
+            }
+            Settings(true, false, false);
+            FormGoodsSell sale = Open(new FormGoodsSell(0));
+            Assert.Empty(Pick(sale, "1", 2));
+            Assert.Equal(new[] { "保存成功！" }, Save(sale));
+            Assert.Equal(-2, Stock(1));
+        }
+
+        [Fact]
+        public void QuantityAboveStockIsRefusedForSaleAndSupplierReturnOnlyAndBadTextDoesNotThrow()
+        {
+            Setup();
+            Buy("1", 2);
+            List<string> msgs;
+            FormGoodsSell sale = Open(new FormGoodsSell(0));
+            foreach (Form f in new Form[] { Open(new FormSpin_RK(1)), sale })
+            {
+                Pick(f, "1");
+                Assert.True(EditNumber(f, "3", out msgs));
+                Assert.Equal(new[] { "库存数量不足！" }, msgs);
+            }
+            Assert.True(EditNumber(sale, "abc", out msgs));
+            Assert.Equal("请输入整数！", msgs[0]);
+
+            Settings(true, false, false);
+            Assert.False(EditNumber(sale, "3", out msgs));
+            Assert.Empty(msgs);
+        }
+
+        [Fact]
+        public void PriceColumnsFollowTheirSwitches()
+        {
+            Setup();
+            Settings(false, true, false);
+            FormSpin_RK buy = Open(new FormSpin_RK(0));
+            FormGoodsSell sale = Open(new FormGoodsSell(0));
+            Assert.False(buy.dataGridView1.Columns["Column_PurPrice"].ReadOnly);
+            Assert.True(buy.dataGridView1.Columns["Column_Price"].ReadOnly);
+            Assert.True(sale.dataGridView1.Columns["Column_Price"].ReadOnly);
+            Settings(false, false, true);
+            buy = Open(new FormSpin_RK(0));
+            sale = Open(new FormGoodsSell(0));
+            Assert.True(buy.dataGridView1.Columns["Column_PurPrice"].ReadOnly);
+            Assert.False(sale.dataGridView1.Columns["Column_Price"].ReadOnly);
+            Assert.False(sale.dataGridView1.Columns["Column_Money"].ReadOnly);
+        }
+    }
+}
