@@ -11,9 +11,15 @@ using Xunit;
 namespace Shop.Tests
 {
     /// <summary>Purchase, sale and stock-change orders through their forms (FormSpin_RK, FormGoodsSell, FormGoods_PeriodAdd).</summary>
-    public class OrderTests
+    public class OrderTests : IDisposable
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>Closes the forms the test opened.</summary>
+        public void Dispose()
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Close();
+        }
 
         /// <summary>Fresh database, admin logged on, settings loaded; goods 1 (A1, 50, cost 30, 件) and 2 (B1, 20, cost 12, 条), no stock.</summary>
         static void Setup()
