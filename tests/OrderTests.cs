@@ -18,7 +18,7 @@ namespace Shop.Tests
         /// <summary>Closes the forms the test opened.</summary>
         public void Dispose()
         {
-            for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Close();
+            foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms))) f.Close();
         }
 
         /// <summary>Fresh database, admin logged on, settings loaded; goods 1 (A1, 50, cost 30, 件) and 2 (B1, 20, cost 12, 条), no stock.</summary>
