@@ -72,6 +72,11 @@ namespace Shop.Tests
             Assert.Equal(FormBorderStyle.None, page.FormBorderStyle);
             F<Button>(page, "button8").PerformClick();
             Assert.True(host.IsDisposed);
+            // A page that names itself on Load (a sales return) names its host too.
+            host = new GoodsMain(new FormGoodsSell(1));
+            host.Show();
+            Assert.Equal("销售退货", host.Text);
+            host.Close();
         }
 
         [Fact]

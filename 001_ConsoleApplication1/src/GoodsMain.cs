@@ -21,6 +21,7 @@ namespace ConsoleApplication1
             form.TopLevel = false;
             form.Dock = DockStyle.Fill;
             form.FormClosed += new FormClosedEventHandler(ChildForm_FormClosed);
+            form.TextChanged += new EventHandler(ChildForm_TextChanged);
             this.panel_Main.Controls.Add(form);
             form.Show();
         }
@@ -28,6 +29,11 @@ namespace ConsoleApplication1
         private void ChildForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.Close();
+        }
+
+        private void ChildForm_TextChanged(object sender, EventArgs e)
+        {
+            this.Text = this.ChildForm.Text;
         }
 
         private void GoodsMain_Load(object sender, EventArgs e)
