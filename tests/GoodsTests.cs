@@ -28,13 +28,6 @@ namespace Shop.Tests
             c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
         }
 
-        static void LogOn()
-        {
-            TestDb.Fresh();
-            Program.CurrMaster = new Master().GetModel("admin");
-            Program.Load_Variable();
-        }
-
         /// <summary>Class 服装 (1) with child 上衣 (2), brands 甲 (1) and 乙 (2), custom field C_color.</summary>
         static void Seed()
         {
@@ -62,7 +55,7 @@ namespace Shop.Tests
         [Fact]
         public void HostShowsThePageAndClosesWithIt()
         {
-            LogOn();
+            TestDb.LogOn();
             var page = new FormGoodsSet { Text = "添加商品" };
             var host = new GoodsMain(page);
             host.Show();
@@ -82,7 +75,7 @@ namespace Shop.Tests
         [Fact]
         public void ClassTreeIsBuiltRenamedAndDeleted()
         {
-            LogOn();
+            TestDb.LogOn();
             var f = new SetClass();
             var host = new GoodsMain(f);
             host.Show();
@@ -111,7 +104,7 @@ namespace Shop.Tests
         [Fact]
         public void ClassDeleteIsRefusedWhileGoodsUseItOrAChild()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             var f = new SetClass();
@@ -126,7 +119,7 @@ namespace Shop.Tests
         [Fact]
         public void BrandsAreAddedEditedAndPickedIntoTheGoodsEditor()
         {
-            LogOn();
+            TestDb.LogOn();
             var set = new FormGoodsSet();
             set.Show();
             string picked = null;
@@ -150,7 +143,7 @@ namespace Shop.Tests
         [Fact]
         public void BrandDuplicateNameAndDeleteOfABrandInUseAreRefused()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             var b = new GH_Brand();
@@ -167,7 +160,7 @@ namespace Shop.Tests
         [Fact]
         public void GoodsAreAddedAndAnEditKeepsClassCapacityAndCustomValue()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             var set = new FormGoodsSet();
             var host = new GoodsMain(set);
@@ -212,7 +205,7 @@ namespace Shop.Tests
         [Fact]
         public void GoodsAreFoundByNameAndByCodeAndPickedIntoASale()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             AddGoods("B2", "香蕉");
@@ -249,7 +242,7 @@ namespace Shop.Tests
         [Fact]
         public void GoodsCodeIsChangedFromTheRightClickMenuAndLogged()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             var list = ShowGoodsList();
@@ -271,7 +264,7 @@ namespace Shop.Tests
         [Fact]
         public void AGoodsCodeInUseIsRefused()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             AddGoods("B2", "香蕉");
@@ -286,7 +279,7 @@ namespace Shop.Tests
         [Fact]
         public void DeleteOfGoodsThatAnOrderUsesIsRefused()
         {
-            LogOn();
+            TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             SQLTJ.sql_load("insert into GoodsSell (Code,GoodsID,Price,Number,Money,Type) values ('S1',1,10,1,10,False)");

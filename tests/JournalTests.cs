@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ConsoleApplication1;
 using SqlDAL;
 using Xunit;
-using static Shop.Tests.PartnerTests;
 
 namespace Shop.Tests
 {
@@ -15,8 +14,7 @@ namespace Shop.Tests
     {
         static void Seed()
         {
-            TestDb.Fresh();
-            Program.CurrMaster = new Master().GetModel("admin");
+            TestDb.LogOn();
             new Goods().Add(new GoodsInfo("G1", 10m, "件", "毛巾", "", 0, 0, "", "", 0, 5m, false), new Hashtable());
         }
 
@@ -27,16 +25,16 @@ namespace Shop.Tests
         static Form OpenPage(Form main)
         {
             main.Show();
-            Panel panel = Get<Panel>(main, "panel_Main");
+            Panel panel = TestDb.Find<Panel>(main, "panel_Main");
             Control first = panel.Controls[0];
-            Get<ToolStrip>(main, "alToolStrip_Main").Items[0].PerformClick();
+            TestDb.Find<ToolStrip>(main, "alToolStrip_Main").Items[0].PerformClick();
             Assert.NotSame(first, panel.Controls[0]);
             Application.DoEvents();
             return (Form)panel.Controls[0];
         }
 
         static string[] Column(Form page, string grid, string column) =>
-            Get<DataGridView>(page, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+            TestDb.Find<DataGridView>(page, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
 
         /// <summary>
         /// The default 30 days leave out the order 40 days old; a wider range shows it; picking the
@@ -46,15 +44,15 @@ namespace Shop.Tests
         {
             Form page = OpenPage(main);
             Assert.Equal(recent, Column(page, "dataGridView1", "Column_Code"));
-            var grid = Get<DataGridView>(page, "dataGridView1");
+            var grid = TestDb.Find<DataGridView>(page, "dataGridView1");
             grid.CurrentCell = grid.Rows[1].Cells[0];
-            Assert.Equal(new[] { secondRowLine }, Get<DataGridView>(page, "dataGridView2").Rows.Cast<DataGridViewRow>()
+            Assert.Equal(new[] { secondRowLine }, TestDb.Find<DataGridView>(page, "dataGridView2").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["Column_GoodsName"].Value + "|" + r.Cells["Column_GoodsNumber"].Value + "|" + r.Cells["Column_GoodsMoney"].Value));
-            Get<DateTimePicker>(page, "dateTimePicker1").Value = DateTime.Now.AddDays(-60);
-            Get<Button>(page, "alButton1").PerformClick();
+            TestDb.Find<DateTimePicker>(page, "dateTimePicker1").Value = DateTime.Now.AddDays(-60);
+            TestDb.Find<Button>(page, "alButton1").PerformClick();
             Assert.Equal(all, Column(page, "dataGridView1", "Column_Code"));
-            Get<ComboBox>(page, "comboBox1").SelectedIndex = 0;
-            Get<Button>(page, "alButton1").PerformClick();
+            TestDb.Find<ComboBox>(page, "comboBox1").SelectedIndex = 0;
+            TestDb.Find<Button>(page, "alButton1").PerformClick();
             Assert.Equal(firstPerson, Column(page, "dataGridView1", "Column_Code"));
             main.Close();
         }

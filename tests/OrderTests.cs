@@ -24,9 +24,7 @@ namespace Shop.Tests
         /// <summary>Fresh database, admin logged on, settings loaded; goods 1 (A1, 50, cost 30, 件) and 2 (B1, 20, cost 12, 条), no stock.</summary>
         static void Setup()
         {
-            TestDb.Fresh();
-            Program.CurrMaster = new Master().GetModel("admin");
-            Program.Load_Variable();
+            TestDb.LogOn();
             new Goods().Add(new GoodsInfo("A1", 50m, "件", "衬衫", "", 0, 0, "", "", 2m, 30m, false), new Hashtable());
             new Goods().Add(new GoodsInfo("B1", 20m, "条", "领带", "", 0, 0, "", "", 3m, 12m, false), new Hashtable());
         }

@@ -12,21 +12,19 @@ namespace Shop.Tests
     /// <summary>Suppliers (FormSupply) and staff (FormStaff), as the purchase and sale screens open them.</summary>
     public class PartnerTests
     {
-        internal static T Get<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
         internal static void Call(object o, string method, params object[] args) =>
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 
         /// <summary>Fills the named boxes (name, text, name, text, ...), clicks the button and returns the messages shown.</summary>
         static List<string> Click(Form f, string button, params string[] boxes)
         {
-            for (int i = 0; i < boxes.Length; i += 2) Get<Control>(f, boxes[i]).Text = boxes[i + 1];
-            return TestDb.Modal(() => Get<Button>(f, button).PerformClick());
+            for (int i = 0; i < boxes.Length; i += 2) TestDb.Find<Control>(f, boxes[i]).Text = boxes[i + 1];
+            return TestDb.Modal(() => TestDb.Find<Button>(f, button).PerformClick());
         }
 
         static void Select(Form f, int row)
         {
-            var grid = Get<DataGridView>(f, "dataGridView1");
+            var grid = TestDb.Find<DataGridView>(f, "dataGridView1");
             grid.CurrentCell = grid.Rows[row].Cells["Column_Name"];
         }
 
@@ -35,14 +33,10 @@ namespace Shop.Tests
         [Fact]
         public void SuppliersAreAddedEditedAndOneIsPicked()
         {
-            TestDb.Fresh();
-            // Joined as FormSpin_RK.alButton_Supply_Click does; FormSpin_RK itself cannot be made on this
-            // branch (its AlLoadingProgress gets a Transparent BackColor that Mono's ProgressBar refuses).
-            string picked = null;
-            long pickedId = 0;
-            var supply = new FormSupply();
-            supply.celldbclick += (name, id) => { picked = name; pickedId = id; };
-            TestDb.Modal(() => supply.ShowDialog(), f =>
+            TestDb.LogOn();
+            var buy = new FormSpin_RK(0);
+            buy.Show();
+            TestDb.Modal(() => TestDb.Find<Button>(buy, "alButton_Supply").PerformClick(), f =>
             {
                 Click(f, "alButton_Add", "textBox_Name", "甲商行", "textBox_Linkmen", "张三", "textBox_Phone", "111");
                 Click(f, "alButton_Add", "textBox_Name", "乙商行");
@@ -52,8 +46,9 @@ namespace Shop.Tests
             });
             var rows = new Supply().GetSupplyList("").Rows;
             Assert.Equal(new[] { "丙商行|北京", "乙商行|" }, rows.Cast<System.Data.DataRow>().Select(r => r["Name"] + "|" + r["Address"]));
-            Assert.Equal("乙商行", picked);
-            Assert.Equal(rows[1]["id"], pickedId);
+            Assert.Equal("乙商行", TestDb.Find<TextBox>(buy, "textBox_Supply").Text);
+            Assert.Equal(rows[1]["id"], typeof(FormSpin_RK).GetField("SupplyID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(buy));
+            buy.Close();
         }
 
         [Fact]
@@ -82,20 +77,20 @@ namespace Shop.Tests
             var sell = new FormGoodsSell(0);
             sell.Show();
             Form staff = null;
-            TestDb.Modal(() => Get<Button>(sell, "button1").PerformClick(), f =>
+            TestDb.Modal(() => TestDb.Find<Button>(sell, "button1").PerformClick(), f =>
             {
                 staff = f;
                 Click(f, "alButton_Add", "textBox_Name", "王五", "textBox_Tel", "222");
                 Click(f, "alButton_Add", "textBox_Name", "赵六");
                 Select(f, 0);
-                Get<ComboBox>(f, "comboBox_Sex").SelectedIndex = 1;
+                TestDb.Find<ComboBox>(f, "comboBox_Sex").SelectedIndex = 1;
                 Click(f, "alButton_Edit", "textBox_Name", "王小五", "textBox_Remark", "店长");
                 DoubleClick(f, 1);
             });
-            Assert.Equal("女", Get<DataGridView>(staff, "dataGridView1").Rows[0].Cells["Column_Sex"].Value);
+            Assert.Equal("女", TestDb.Find<DataGridView>(staff, "dataGridView1").Rows[0].Cells["Column_Sex"].Value);
             var rows = new Staff().GetStaffList("").Rows;
             Assert.Equal(new[] { "王小五|1|店长", "赵六|0|" }, rows.Cast<System.Data.DataRow>().Select(r => r["Name"] + "|" + r["Sex"] + "|" + r["Remark"]));
-            Assert.Equal("赵六", Get<TextBox>(sell, "textBox_Staff").Text);
+            Assert.Equal("赵六", TestDb.Find<TextBox>(sell, "textBox_Staff").Text);
             Assert.Equal(rows[1]["id"], typeof(FormGoodsSell).GetField("StaffID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sell));
             sell.Close();
         }

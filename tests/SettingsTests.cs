@@ -13,18 +13,6 @@ namespace Shop.Tests
 {
     public class SettingsTests
     {
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void LogOn()
-        {
-            TestDb.Fresh();
-            Program.CurrMaster = new Master().GetModel("admin");
-            Program.Load_Variable();
-        }
-
         static int GoodsCount()
         {
             return new Goods().GetItem("").Rows.Count;
@@ -38,19 +26,19 @@ namespace Shop.Tests
         [Fact]
         public void BackupThenRestoreBringsTheOldDatabaseBack()
         {
-            LogOn();
+            TestDb.LogOn();
             AddGoods("A1", new Hashtable());
             string bak = Path.GetFullPath("db.bak");
             using (SystemData f = new SystemData())
             {
                 f.Show();
-                Find<TextBox>(f, "textBox_BakPath").Text = bak;
-                Find<Button>(f, "button_Bak").PerformClick();
+                TestDb.Find<TextBox>(f, "textBox_BakPath").Text = bak;
+                TestDb.Find<Button>(f, "button_Bak").PerformClick();
                 Assert.True(File.Exists(bak));
                 AddGoods("A2", new Hashtable());
                 Assert.Equal(2, GoodsCount());
-                Find<TextBox>(f, "textBox_Req").Text = bak;
-                Find<Button>(f, "Button_Req").PerformClick();
+                TestDb.Find<TextBox>(f, "textBox_Req").Text = bak;
+                TestDb.Find<Button>(f, "Button_Req").PerformClick();
                 Assert.Equal(1, GoodsCount());
             }
         }
@@ -58,16 +46,16 @@ namespace Shop.Tests
         [Fact]
         public void RestoreFromAMissingFileReportsTheFailure()
         {
-            LogOn();
+            TestDb.LogOn();
             AddGoods("A1", new Hashtable());
             using (SystemData f = new SystemData())
             {
                 f.Show();
                 Timer bar = (Timer)typeof(SystemData).GetField("timer_bar2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                Find<TextBox>(f, "textBox_Req").Text = Path.GetFullPath("none.bak");
+                TestDb.Find<TextBox>(f, "textBox_Req").Text = Path.GetFullPath("none.bak");
                 List<string> seen = TestDb.Modal(() =>
                 {
-                    Find<Button>(f, "Button_Req").PerformClick();
+                    TestDb.Find<Button>(f, "Button_Req").PerformClick();
                     while (bar.Enabled) Application.DoEvents();
                 });
                 Assert.Single(seen);
@@ -79,27 +67,27 @@ namespace Shop.Tests
         [Fact]
         public void CustomFieldIsAddedAndDeletedThroughSetCustom()
         {
-            LogOn();
+            TestDb.LogOn();
             using (SetCustom f = new SetCustom())
             {
                 f.Show();
-                Find<TextBox>(f, "textBox_FieldName").Text = "证件";
-                Find<TextBox>(f, "textBox_Field").Text = "C_Card";
-                Find<ComboBox>(f, "comboBox_Type").SelectedIndex = 2;
-                Find<TextBox>(f, "textBox_Info").Text = "身份证|军官证";
-                Assert.Equal(new[] { "自定义字段增加成功。" }, TestDb.Modal(() => Find<Button>(f, "button_Manage").PerformClick()));
+                TestDb.Find<TextBox>(f, "textBox_FieldName").Text = "证件";
+                TestDb.Find<TextBox>(f, "textBox_Field").Text = "C_Card";
+                TestDb.Find<ComboBox>(f, "comboBox_Type").SelectedIndex = 2;
+                TestDb.Find<TextBox>(f, "textBox_Info").Text = "身份证|军官证";
+                Assert.Equal(new[] { "自定义字段增加成功。" }, TestDb.Modal(() => TestDb.Find<Button>(f, "button_Manage").PerformClick()));
                 Assert.True(new Goods().GetItem("").Columns.Contains("C_Card"));
                 using (FormGoodsSet g = new FormGoodsSet())
                 {
                     g.Show();
-                    Assert.Equal(2, Find<ComboBox>(g, "C_Card").Items.Count);
+                    Assert.Equal(2, TestDb.Find<ComboBox>(g, "C_Card").Items.Count);
                 }
                 AddGoods("A1", new Hashtable { { "C_Card", "军官证" } });
                 Assert.Equal("军官证", new Goods().GetItem("").Rows[0]["C_Card"]);
 
-                DataGridView grid = Find<DataGridView>(f, "dataGridView_Member");
+                DataGridView grid = TestDb.Find<DataGridView>(f, "dataGridView_Member");
                 grid.Rows[0].Selected = true;
-                ToolStrip bar = Find<ToolStrip>(f, "alLuckToolStrip1");
+                ToolStrip bar = TestDb.Find<ToolStrip>(f, "alLuckToolStrip1");
                 List<string> seen = TestDb.Modal(() => bar.Items["toolStripButton_Delete"].PerformClick());
                 Assert.Equal("数据已成功删除。", seen[1]);
                 Assert.False(new Goods().GetItem("").Columns.Contains("C_Card"));
@@ -110,15 +98,15 @@ namespace Shop.Tests
         [Fact]
         public void FieldNameNotOfTheFormCPlusWordIsRefused()
         {
-            LogOn();
+            TestDb.LogOn();
             using (SetCustom f = new SetCustom())
             {
                 f.Show();
-                Find<TextBox>(f, "textBox_FieldName").Text = "地址";
+                TestDb.Find<TextBox>(f, "textBox_FieldName").Text = "地址";
                 foreach (string bad in new[] { "Address", "C_12345678901" })
                 {
-                    Find<TextBox>(f, "textBox_Field").Text = bad;
-                    Assert.Equal(new[] { "字段名输入错误，字段名必须以\"C_\"开头，加1-10位字母数字组成。" }, TestDb.Modal(() => Find<Button>(f, "button_Manage").PerformClick()));
+                    TestDb.Find<TextBox>(f, "textBox_Field").Text = bad;
+                    Assert.Equal(new[] { "字段名输入错误，字段名必须以\"C_\"开头，加1-10位字母数字组成。" }, TestDb.Modal(() => TestDb.Find<Button>(f, "button_Manage").PerformClick()));
                 }
             }
             Assert.Equal(0, new CustomField().GetCustomFieldList("").Rows.Count);
@@ -127,14 +115,14 @@ namespace Shop.Tests
         [Fact]
         public void SettingsAreSavedAppliedAndReadBack()
         {
-            LogOn();
+            TestDb.LogOn();
             Assert.False(Funchant.Number_Neg);
             using (SystemSetup f = new SystemSetup())
             {
                 f.Show();
-                Find<CheckBox>(f, "Number_Neg").Checked = true;
-                Find<CheckBox>(f, "checkBox_Price_Mod").Checked = true;
-                Assert.Equal(new[] { "保存成功！" }, TestDb.Modal(() => Find<Button>(f, "button_Save").PerformClick()));
+                TestDb.Find<CheckBox>(f, "Number_Neg").Checked = true;
+                TestDb.Find<CheckBox>(f, "checkBox_Price_Mod").Checked = true;
+                Assert.Equal(new[] { "保存成功！" }, TestDb.Modal(() => TestDb.Find<Button>(f, "button_Save").PerformClick()));
             }
             Assert.True(Funchant.Number_Neg);
             Assert.False(Funchant.PurPrice_Mod);
@@ -142,16 +130,16 @@ namespace Shop.Tests
             using (SystemSetup f = new SystemSetup())
             {
                 f.Show();
-                Assert.True(Find<CheckBox>(f, "Number_Neg").Checked);
-                Assert.False(Find<CheckBox>(f, "checkBox_Pur_Mod").Checked);
-                Assert.True(Find<CheckBox>(f, "checkBox_Price_Mod").Checked);
+                Assert.True(TestDb.Find<CheckBox>(f, "Number_Neg").Checked);
+                Assert.False(TestDb.Find<CheckBox>(f, "checkBox_Pur_Mod").Checked);
+                Assert.True(TestDb.Find<CheckBox>(f, "checkBox_Price_Mod").Checked);
             }
         }
 
         [Fact]
         public void OperationLogListsEntriesByDateRangeAndOperator()
         {
-            LogOn();
+            TestDb.LogOn();
             Assert.True(new Master().Add(new MasterInfo("张三", "1", "zs", "", "", "男", "")));
             MasterInfo other = new Master().GetModel("zs");
             new SummaryLog().Add(new SummaryLogInfo("admin的操作", DateTime.Now, Program.CurrMaster, 0));
@@ -160,15 +148,15 @@ namespace Shop.Tests
             {
                 f.Show();
                 Application.DoEvents();
-                DataGridView grid = Find<DataGridView>(f, "dataGridView1");
+                DataGridView grid = TestDb.Find<DataGridView>(f, "dataGridView1");
                 Assert.Equal(2, grid.Rows.Count);
-                Find<ComboBox>(f, "comboBox1").SelectedIndex = 0;
-                Find<Button>(f, "alButton1").PerformClick();
+                TestDb.Find<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                TestDb.Find<Button>(f, "alButton1").PerformClick();
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>());
                 Assert.Equal("admin的操作", grid.Rows[0].Cells["Column_Content"].Value);
-                Find<DateTimePicker>(f, "dateTimePicker1").Value = DateTime.Now.AddDays(-10);
-                Find<DateTimePicker>(f, "dateTimePicker2").Value = DateTime.Now.AddDays(-5);
-                Find<Button>(f, "alButton1").PerformClick();
+                TestDb.Find<DateTimePicker>(f, "dateTimePicker1").Value = DateTime.Now.AddDays(-10);
+                TestDb.Find<DateTimePicker>(f, "dateTimePicker2").Value = DateTime.Now.AddDays(-5);
+                TestDb.Find<Button>(f, "alButton1").PerformClick();
                 Assert.Equal(0, grid.Rows.Count);
             }
         }

@@ -33,6 +33,20 @@ namespace Shop.Tests
             return dir;
         }
 
+        /// <summary>A fresh database with the seeded admin logged on and the settings loaded.</summary>
+        public static void LogOn()
+        {
+            Fresh();
+            ConsoleApplication1.Program.CurrMaster = new SqlDAL.Master().GetModel("admin");
+            ConsoleApplication1.Program.Load_Variable();
+        }
+
+        /// <summary>The form's control of that name.</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
         /// <summary>
         /// Runs act; every modal window that opens meanwhile is closed: a message box with OK, a dialog
         /// after answer has seen it. Returns the text of each message box shown.
