@@ -103,7 +103,7 @@ namespace System.Data.OleDb
         }
 
         /// <summary>Turns Jet's date literals and @@IDENTITY into SQLite's.</summary>
-        public static string ToSqliteText(string jet)
+        static string ToSqliteText(string jet)
         {
             string sql = Regex.Replace(jet, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             return JetLiteral.Replace(sql, m =>
