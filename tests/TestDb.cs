@@ -12,19 +12,25 @@ namespace Shop.Tests
     public static class TestDb
     {
         /// <summary>
+        /// Puts the program's pictures beside the test host, where Program looks for them (Application.StartupPath),
+        /// when the test assembly loads: Mono may run Program's type initializer as soon as it compiles a method
+        /// that names Program, before that method's first line.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Pictures()
+        {
+            string pictures = Path.Combine(Application.StartupPath, "Resources");
+            Directory.CreateDirectory(pictures);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources")))
+                File.Copy(file, Path.Combine(pictures, Path.GetFileName(file)), true);
+        }
+
+        /// <summary>
         /// Runs the rest of the test in a new folder holding D/default.sql, so SQLTJ makes ./D/default.luck anew,
-        /// and a folder named d:\ for the registration file. The program's pictures are put beside the test host,
-        /// where Program looks for them (Application.StartupPath).
+        /// and a folder named d:\ for the registration file.
         /// </summary>
         public static string Fresh()
         {
-            string pictures = Path.Combine(Application.StartupPath, "Resources");
-            if (!Directory.Exists(pictures))
-            {
-                Directory.CreateDirectory(pictures);
-                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources")))
-                    File.Copy(file, Path.Combine(pictures, Path.GetFileName(file)));
-            }
             string dir = Path.Combine(Path.GetTempPath(), "shop-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "D"));
             Directory.CreateDirectory(Path.Combine(dir, "d:\\"));
@@ -98,4 +104,11 @@ namespace Shop.Tests
             foreach (Form f in Application.OpenForms) yield return f;
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>net48 lacks this attribute; the compiler needs only its name.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }
