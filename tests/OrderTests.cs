@@ -45,6 +45,12 @@ namespace Shop.Tests
             return (DataGridView)f.Controls.Find("dataGridView1", true)[0];
         }
 
+        /// <summary>The form's two 合计 labels.</summary>
+        static string Totals(Form f)
+        {
+            return TestDb.Find<Label>(f, "label_TotalNum").Text + " " + TestDb.Find<Label>(f, "label_TotalMon").Text;
+        }
+
         static int Stock(int id)
         {
             return new GoodsStock().StockNumber(id);
@@ -71,18 +77,20 @@ namespace Shop.Tests
             return TestDb.Modal(() => ((ToolStripButton)f.GetType().GetField("toolStripButton_Delete", Private).GetValue(f)).PerformClick());
         }
 
-        /// <summary>Types text into the first line's quantity cell and runs the form's CellValidating handler as the .NET grid does
-        /// (Mono's grid commits the text before validating). Returns whether the edit was refused.</summary>
-        static bool EditNumber(Form f, string text, out List<string> msgs)
+        /// <summary>Types text into a line's cell through the grid's own edit path, as a user does, and ends the edit;
+        /// a refused edit is cancelled. Returns the messages shown.</summary>
+        static List<string> Edit(Form f, int row, string column, string text)
         {
             DataGridView g = Grid(f);
-            g.CurrentCell = g.Rows[0].Cells["Column_Number"];
-            g.BeginEdit(true);
-            g.EditingControl.Text = text;
-            var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), Private, null, new object[] { g.CurrentCell.ColumnIndex, 0, text }, null);
-            msgs = TestDb.Modal(() => Call(f, "dataGridView1_CellValidating", g, e));
-            g.CancelEdit();
-            return e.Cancel;
+            List<string> msgs = TestDb.Modal(() =>
+            {
+                g.CurrentCell = g.Rows[row].Cells[column];
+                g.BeginEdit(true);
+                g.EditingControl.Text = text;
+                g.EndEdit();
+            });
+            if (g.IsCurrentCellInEditMode) g.CancelEdit();
+            return msgs;
         }
 
         /// <summary>A purchase of the goods, each picked the given number of times.</summary>
@@ -100,18 +108,23 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void PurchaseRaisesStockAtTheUnitCostAndTheNextOrderStartsEmpty()
+        public void PurchaseRaisesStockAtTheUnitCostWithTypedQuantitiesAndTheNextOrderStartsEmpty()
         {
             Setup();
             FormSpin_RK f = Open(new FormSpin_RK(0));
             Assert.StartsWith("R", f.label_Code.Text);
             Pick(f, "1,2", 10);
             Assert.Equal("300.00", Grid(f).Rows[0].Cells["Column_Money"].Value);
+            Assert.Empty(Edit(f, 1, "Column_Number", "4"));
+            Assert.Equal("48.00", Grid(f).Rows[1].Cells["Column_Money"].Value);
+            Assert.Equal("合计数量：14 合计金额：￥348.00", Totals(f));
             Assert.Equal(new[] { "保存成功" }, Save(f));
             Assert.Equal(10, Stock(1));
-            Assert.Equal(10, Stock(2));
-            DataRow line = new GoodsDeposit().GetGoodsDepositList("GoodsID=1").Rows[0];
-            Assert.Equal(30m, (decimal)line["PurPrice"]);
+            Assert.Equal(4, Stock(2));
+            DataRow line = new GoodsDeposit().GetGoodsDepositList("GoodsID=2").Rows[0];
+            Assert.Equal("12 4 48", (decimal)line["PurPrice"] + " " + line["Number"] + " " + (decimal)line["Money"]);
+            DataRow order = new GoodsDeposit().GetDepositList("").Rows[0];
+            Assert.Equal("14 348", order["TotalNumber"] + " " + (decimal)order["TotalMoney"]);
             Assert.Equal(0, Grid(f).Rows.Count);
 
             Call(f, "supply_celldbclick", "华强供应", 1L);
@@ -143,12 +156,15 @@ namespace Shop.Tests
             Buy("1", 10);
             FormGoodsSell f = Open(new FormGoodsSell(0));
             Assert.StartsWith("S", f.label_Code.Text);
-            Assert.Empty(Pick(f, "1", 3));
+            Assert.Empty(Pick(f, "1"));
+            Assert.Empty(Edit(f, 0, "Column_Number", "3"));
+            Assert.Equal("合计数量：3 合计金额：￥150.00", Totals(f));
             Assert.Equal(new[] { "保存成功！" }, Save(f));
             Assert.Equal(7, Stock(1));
             DataRow line = new GoodsSell().GetGoodsSellList("GoodsID=1").Rows[0];
-            Assert.Equal(50m, (decimal)line["Price"]);
-            Assert.Equal(150m, (decimal)line["Money"]);
+            Assert.Equal("50 150", (decimal)line["Price"] + " " + (decimal)line["Money"]);
+            DataRow order = new GoodsSell().GetSellList("").Rows[0];
+            Assert.Equal("3 150", order["TotalNumber"] + " " + (decimal)order["TotalMoney"]);
             Assert.Equal("-3 5", LastChange()["Number"] + " " + LastChange()["Type"]);
         }
 
@@ -159,11 +175,10 @@ namespace Shop.Tests
             FormGoodsSell f = Open(new FormGoodsSell(1));
             Assert.StartsWith("J", f.label_Code.Text);
             Assert.Empty(Pick(f, "1", 2));
-            Assert.False(EditNumber(f, "4", out List<string> msgs));
-            Assert.Empty(msgs);
+            Assert.Empty(Edit(f, 0, "Column_Number", "4"));
             Assert.Equal(new[] { "保存成功！" }, Save(f));
-            Assert.Equal(2, Stock(1));
-            Assert.Equal("2 6", LastChange()["Number"] + " " + LastChange()["Type"]);
+            Assert.Equal(4, Stock(1));
+            Assert.Equal("4 6", LastChange()["Number"] + " " + LastChange()["Type"]);
         }
 
         [Fact]
@@ -196,8 +211,11 @@ namespace Shop.Tests
             FormGoods_PeriodAdd f = new FormGoods_PeriodAdd(false);
             f.Show();
             Pick(f, "1");
+            Assert.Empty(Edit(f, 0, "Column_Number", "3"));
+            Assert.Equal("合计数量：3", TestDb.Find<Label>(f, "label_TotalNum").Text);
             Assert.Equal(new[] { "保存成功" }, Save(f));
-            Assert.Equal(4, Stock(1));
+            Assert.Equal(2, Stock(1));
+            Assert.Equal("3", new GoodsPeriod().GetPeriodList("Type=1").Rows[0]["TotalNumber"].ToString());
         }
 
         [Fact]
@@ -221,20 +239,19 @@ namespace Shop.Tests
         {
             Setup();
             Buy("1", 2);
-            List<string> msgs;
             FormGoodsSell sale = Open(new FormGoodsSell(0));
             foreach (Form f in new Form[] { Open(new FormSpin_RK(1)), sale })
             {
                 Pick(f, "1");
-                Assert.True(EditNumber(f, "3", out msgs));
-                Assert.Equal(new[] { "库存数量不足！" }, msgs);
+                Assert.Equal(new[] { "库存数量不足！" }, Edit(f, 0, "Column_Number", "3"));
+                Assert.Equal("1", Grid(f).Rows[0].Cells["Column_Number"].Value.ToString());
             }
-            Assert.True(EditNumber(sale, "abc", out msgs));
-            Assert.Equal("请输入整数！", msgs[0]);
+            Edit(sale, 0, "Column_Number", "abc");
+            Assert.Equal("1", Grid(sale).Rows[0].Cells["Column_Number"].Value.ToString());
 
             Settings(true, false, false);
-            Assert.False(EditNumber(sale, "3", out msgs));
-            Assert.Empty(msgs);
+            Assert.Empty(Edit(sale, 0, "Column_Number", "3"));
+            Assert.Equal("3", Grid(sale).Rows[0].Cells["Column_Number"].Value.ToString());
         }
 
         [Fact]

@@ -175,6 +175,7 @@ namespace ConsoleApplication1
             this.dataGridView1.Size = new System.Drawing.Size(820, 419);
             this.dataGridView1.TabIndex = 19;
             this.dataGridView1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValidated);
+            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValidated);
             this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
             // 
             // id
