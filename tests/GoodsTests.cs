@@ -141,19 +141,26 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void BrandDuplicateNameAndDeleteOfABrandInUseAreRefused()
+        public void BrandWindowOpensWithTheSelectedNameAndRefusesADuplicateAndTheDeleteOfABrandInUse()
         {
             TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
-            var b = new GH_Brand();
-            b.Show();
-            F<TextBox>(b, "textBox1").Text = "乙";
-            var seen = TestDb.Modal(() => b.toolStripButton_Add.PerformClick());
-            Assert.Equal(new[] { "品牌已存在" }, seen);
-            b.listBox1.SelectedIndex = b.listBox1.FindStringExact("甲");
-            seen = TestDb.Modal(() => b.toolStripButton_Delete.PerformClick());
-            Assert.Contains("此品牌已使用，不能删除", seen);
+            var set = new FormGoodsSet();
+            set.Show();
+            string shown = null;
+            List<string> added = null, deleted = null;
+            TestDb.Modal(() => F<Button>(set, "button_Brand").PerformClick(), host =>
+            {
+                var b = (GH_Brand)((GoodsMain)host).ChildForm;
+                shown = F<TextBox>(b, "textBox1").Text;
+                added = TestDb.Modal(() => b.toolStripButton_Add.PerformClick());
+                b.listBox1.SelectedIndex = b.listBox1.FindStringExact("甲");
+                deleted = TestDb.Modal(() => b.toolStripButton_Delete.PerformClick());
+            });
+            Assert.Equal("乙", shown);
+            Assert.Equal(new[] { "品牌已存在" }, added);
+            Assert.Contains("此品牌已使用，不能删除", deleted);
             Assert.Equal(2, SQLTJ.SqlSelect("select * from Brand").Rows.Count);
         }
 
@@ -240,15 +247,19 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void GoodsCodeIsChangedFromTheRightClickMenuAndLogged()
+        public void ALeftClickLeavesTheMenuShutAndTheGoodsCodeIsChangedFromTheRightClickMenuAndLogged()
         {
             TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
             var list = ShowGoodsList();
             var grid = F<DataGridView>(list, "dataGridView1");
+            var menu = F<ContextMenuStrip>(list, "contextMenuStrip_Right");
             grid.CurrentCell = grid.Rows[0].Cells[2];
+            Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+            Assert.False(menu.Visible);
             Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+            Assert.True(menu.Visible);
             List<string> seen = null;
             TestDb.Modal(() => F<ToolStripMenuItem>(list, "修改编号ToolStripMenuItem").PerformClick(), h =>
             {

@@ -223,6 +223,7 @@ namespace ConsoleApplication1
         {
             // No renumbering while picking.
             if (celldbclick != null) return;
+            if (e.Button != MouseButtons.Right) return;
             Point mouPoint = dataGridView1.PointToClient(Cursor.Position);
             // Show does not block, so the fields below are set before any menu item can be
             // clicked.

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using SqlDAL;
 
@@ -54,7 +55,9 @@ namespace ConsoleApplication1
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            textBox1.Text = listBox1.Text;
+            // 取行中的品牌名：列表的显示列可能还未设置
+            DataRowView row = listBox1.SelectedItem as DataRowView;
+            textBox1.Text = row == null ? "" : row["Name"].ToString();
         }
 
         /// <summary>

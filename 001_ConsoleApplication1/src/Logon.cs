@@ -60,33 +60,36 @@ namespace ConsoleApplication1
         private static ToolStripButton[] LauncherButtons()
         {
             return new ToolStripButton[] {
-                LauncherButton("商品", delegate { new Goods_Main().ShowDialog(); }),
-                LauncherButton("采购", delegate { new Purchase_Main().ShowDialog(); }),
-                LauncherButton("销售", delegate { new GoodsMain(new FormGoodsSell(0)).ShowDialog(); }),
-                LauncherButton("退货", delegate { new GoodsMain(new FormGoodsSell(1)).ShowDialog(); }),
-                LauncherButton("报溢", delegate { new GoodsMain(new FormGoods_PeriodAdd(true)).ShowDialog(); }),
-                LauncherButton("报损", delegate { new GoodsMain(new FormGoods_PeriodAdd(false)).ShowDialog(); }),
-                LauncherButton("盘点单", delegate { ShowPeriodList(); }),
-                LauncherButton("进货表", delegate { new ReportPurchase_Main().ShowDialog(); }),
-                LauncherButton("销售表", delegate { new ReportSell_Main().ShowDialog(); }),
-                LauncherButton("设置", delegate { new Setup_Main().ShowDialog(); }),
-                LauncherButton("日志", delegate { new FormSummaryList().ShowDialog(); }),
-                LauncherButton("注册", delegate { new FormRegistration().ShowDialog(); })
+                LauncherButton("商品", delegate { return new Goods_Main(); }),
+                LauncherButton("采购", delegate { return new Purchase_Main(); }),
+                LauncherButton("销售", delegate { return new GoodsMain(new FormGoodsSell(0)); }),
+                LauncherButton("退货", delegate { return new GoodsMain(new FormGoodsSell(1)); }),
+                LauncherButton("报溢", delegate { return new GoodsMain(new FormGoods_PeriodAdd(true)); }),
+                LauncherButton("报损", delegate { return new GoodsMain(new FormGoods_PeriodAdd(false)); }),
+                LauncherButton("盘点单", PeriodList),
+                LauncherButton("进货表", delegate { return new ReportPurchase_Main(); }),
+                LauncherButton("销售表", delegate { return new ReportSell_Main(); }),
+                LauncherButton("设置", delegate { return new Setup_Main(); }),
+                LauncherButton("日志", delegate { return new FormSummaryList(); }),
+                LauncherButton("注册", delegate { return new FormRegistration(); })
             };
         }
 
-        private static ToolStripButton LauncherButton(string text, EventHandler click)
+        /// <summary>
+        /// 按钮打开 open 给出的对话框，关闭后释放
+        /// </summary>
+        private static ToolStripButton LauncherButton(string text, Func<Form> open)
         {
             ToolStripButton btn = new ToolStripButton(text);
             btn.Name = "toolStripButton_" + text;
-            btn.Click += click;
+            btn.Click += delegate { using (Form form = open()) form.ShowDialog(); };
             return btn;
         }
 
         /// <summary>
         /// 盘点单列表，双击查看单据商品
         /// </summary>
-        private static void ShowPeriodList()
+        private static Form PeriodList()
         {
             GH_ZL list = new GH_ZL();
             list.Text = "盘点单";
@@ -95,9 +98,9 @@ namespace ConsoleApplication1
             list.listBox1.DoubleClick += delegate
             {
                 if (list.listBox1.SelectedValue != null)
-                    new FormPeriodGoods(list.listBox1.SelectedValue.ToString()).ShowDialog();
+                    using (Form lines = new FormPeriodGoods(list.listBox1.SelectedValue.ToString())) lines.ShowDialog();
             };
-            host.ShowDialog();
+            return host;
         }
 
         protected override void Dispose(bool disposing)
