@@ -30,7 +30,7 @@ namespace ADOX
 {
     public enum DataTypeEnum
     {
-        adIUnknown = 13
+        adVarWChar = 202
     }
 
     public class Catalog

@@ -48,6 +48,20 @@ namespace Shop.Tests
         }
 
         [Fact]
+        public void ASuppliersBankAndAccountAreStoredAndUpdated()
+        {
+            TestDb.Fresh();
+            Assert.True(new Supply().Add(new SupplyInfo("甲商行", "", "", "", "工商银行", "6222")));
+            SupplyInfo supply = new Supply().GetSupplyItem(1);
+            Assert.Equal("工商银行|6222", supply.Bank + "|" + supply.Baccount);
+            supply.Bank = "农业银行";
+            supply.Baccount = "9559";
+            Assert.True(new Supply().Update(supply));
+            supply = new Supply().GetSupplyItem(1);
+            Assert.Equal("农业银行|9559", supply.Bank + "|" + supply.Baccount);
+        }
+
+        [Fact]
         public void AFailingStatementRollsBackItsWholeBatch()
         {
             TestDb.Fresh();

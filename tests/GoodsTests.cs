@@ -96,9 +96,10 @@ namespace Shop.Tests
             Assert.Equal("0,1,", child["ParentIDstr"]);
             Assert.Equal("衬衫", tree.Nodes.Find("class_1", true)[0].Nodes[0].Text);
 
-            tree.SelectedNode = tree.Nodes.Find("class_2", true)[0];
+            // Deleting a class deletes its child classes too.
+            tree.SelectedNode = tree.Nodes.Find("class_1", true)[0];
             TestDb.Modal(() => F<Button>(f, "button_Del").PerformClick());
-            Assert.Equal(1, new GoodsClass().GetList("").Rows.Count);
+            Assert.Equal(0, new GoodsClass().GetList("").Rows.Count);
         }
 
         [Fact]

@@ -34,18 +34,18 @@ namespace Shop.Tests
         public void SuppliersAreAddedEditedAndOneIsPicked()
         {
             TestDb.LogOn();
+            new Supply().Add(new SupplyInfo("甲商行", "张三", "", "111", "工商银行", "6222"));
             var buy = new FormSpin_RK(0);
             buy.Show();
             TestDb.Modal(() => TestDb.Find<Button>(buy, "alButton_Supply").PerformClick(), f =>
             {
-                Click(f, "alButton_Add", "textBox_Name", "甲商行", "textBox_Linkmen", "张三", "textBox_Phone", "111");
                 Click(f, "alButton_Add", "textBox_Name", "乙商行");
                 Select(f, 0);
                 Click(f, "alButton_Edit", "textBox_Name", "丙商行", "textBox_Address", "北京");
                 DoubleClick(f, 1);
             });
             var rows = new Supply().GetSupplyList("").Rows;
-            Assert.Equal(new[] { "丙商行|北京", "乙商行|" }, rows.Cast<System.Data.DataRow>().Select(r => r["Name"] + "|" + r["Address"]));
+            Assert.Equal(new[] { "丙商行|北京|工商银行", "乙商行||" }, rows.Cast<System.Data.DataRow>().Select(r => r["Name"] + "|" + r["Address"] + "|" + r["Bank"]));
             Assert.Equal("乙商行", TestDb.Find<TextBox>(buy, "textBox_Supply").Text);
             Assert.Equal(rows[1]["id"], typeof(FormSpin_RK).GetField("SupplyID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(buy));
             buy.Close();

@@ -94,6 +94,10 @@ namespace ConsoleApplication1
             if (row == null) return;
             SupplyInfo supply = Info();
             supply.id = long.Parse(row.Cells["Column_id"].Value.ToString());
+            // The form has no bank boxes, so the stored bank and account are kept.
+            SupplyInfo stored = new Supply().GetSupplyItem(supply.id);
+            supply.Bank = stored.Bank;
+            supply.Baccount = stored.Baccount;
             if (supply.Name == "")
             {
                 MessageBox.Show("请将信息填写完整", ""); return;

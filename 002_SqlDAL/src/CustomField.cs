@@ -48,7 +48,7 @@ namespace SqlDAL
                 p.ParentCatalog = cat;
                 p.Properties["jet oledb:allow zero length"].Value = true;
                 //添加到Columns集合中
-                tbl_Stu.Columns.Append(p, ADOX.DataTypeEnum.adIUnknown, order.Length);
+                tbl_Stu.Columns.Append(p, ADOX.DataTypeEnum.adVarWChar, order.Length);
             }
             catch
             {

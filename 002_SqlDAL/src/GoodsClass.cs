@@ -58,8 +58,8 @@ namespace SqlDAL
             }
           //没有
 
-           string delstrSql = "delete from GoodsClass where ID={0} ";
-           delstrSql = string.Format(delstrSql, classID);
+           string delstrSql = "delete from GoodsClass where ID in ({0}) ";
+           delstrSql = string.Format(delstrSql, classChildIDs);
            if (SQLTJ.sql_load(delstrSql))
            {
                return 1;

@@ -19,7 +19,7 @@ namespace SqlDAL
         /// <returns></returns>
         public DataTable GetDepositGoodsGroupList(string strWhere)
         {
-            string strSql = "Select * from View_GoodsDeposit";
+            string strSql = "Select GoodsID from View_GoodsDeposit";
             if (strWhere != "")
             {
                 strSql = strSql + " where " + strWhere;

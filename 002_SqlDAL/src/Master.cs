@@ -82,7 +82,7 @@ namespace SqlDAL
             com.DataSource = dt;
             com.ValueMember = "id";
             com.DisplayMember = "Account";
-            com.SelectedIndex = com.Items.Count == 0 ? 0 : com.Items.Count - 1;
+            com.SelectedIndex = com.Items.Count == 0 ? -1 : com.Items.Count - 1;
         }
 
 

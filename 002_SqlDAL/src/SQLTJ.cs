@@ -37,6 +37,7 @@ namespace SqlDAL
             }
             catch (Exception)
             {
+                if (conn.State == ConnectionState.Open) { conn.Close(); }
                 throw;
             }
             return b;
@@ -74,6 +75,7 @@ namespace SqlDAL
             catch (Exception)
             {
                 tran.Rollback();
+                if (conn.State == ConnectionState.Open) { conn.Close(); }
                 throw;
             }
             sql_CF();
@@ -111,6 +113,7 @@ namespace SqlDAL
             {
                 flag = false;
                 tran.Rollback();
+                if (conn.State == ConnectionState.Open) { conn.Close(); }
                 throw;
             }
             sql_CF();
@@ -141,6 +144,7 @@ namespace SqlDAL
             {
                 flag = false;
                 tran.Rollback();
+                if (conn.State == ConnectionState.Open) { conn.Close(); }
                 throw;
             }
             sql_CF();

@@ -77,8 +77,8 @@ namespace SqlDAL
         /// </summary>
         public bool Add(SupplyInfo supply)
         {
-            string strsql="insert into Supply (Name,Linkmen,Address,Phone) values ('{0}','{1}','{2}','{3}')";
-            strsql=string.Format(strsql,Quote(supply.Name),Quote(supply.Linkmen),Quote(supply.Address),Quote(supply.Phone));
+            string strsql="insert into Supply (Name,Linkmen,Address,Phone,Bank,Baccount) values ('{0}','{1}','{2}','{3}','{4}','{5}')";
+            strsql=string.Format(strsql,Quote(supply.Name),Quote(supply.Linkmen),Quote(supply.Address),Quote(supply.Phone),Quote(supply.Bank),Quote(supply.Baccount));
             return SQLTJ.sql_load(strsql, 1);
         }
         /// <summary>
@@ -86,8 +86,8 @@ namespace SqlDAL
         /// </summary>
         public bool Update(SupplyInfo supply)
         {
-            string strsql="update Supply set Name='{0}',Linkmen='{1}',Address='{2}',Phone='{3}' where id={4}";
-            strsql=string.Format(strsql,Quote(supply.Name),Quote(supply.Linkmen),Quote(supply.Address),Quote(supply.Phone),supply.id);
+            string strsql="update Supply set Name='{0}',Linkmen='{1}',Address='{2}',Phone='{3}',Bank='{4}',Baccount='{5}' where id={6}";
+            strsql=string.Format(strsql,Quote(supply.Name),Quote(supply.Linkmen),Quote(supply.Address),Quote(supply.Phone),Quote(supply.Bank),Quote(supply.Baccount),supply.id);
             return SQLTJ.sql_load(strsql, 1);
         }
         /// <summary>
