@@ -248,29 +248,32 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void ALeftClickLeavesTheMenuShutAndTheGoodsCodeIsChangedFromTheRightClickMenuAndLogged()
+        public void ALeftClickLeavesTheMenuShutAndTheRightClickedGoodsCodeIsChangedAndLogged()
         {
             TestDb.LogOn();
             Seed();
             AddGoods("A1", "苹果");
+            AddGoods("B2", "香蕉");
             var list = ShowGoodsList();
             var grid = F<DataGridView>(list, "dataGridView1");
             var menu = F<ContextMenuStrip>(list, "contextMenuStrip_Right");
             grid.CurrentCell = grid.Rows[0].Cells[2];
             Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
             Assert.False(menu.Visible);
-            Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+            // A right click on the second row leaves the first one current.
+            Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(2, 1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
             Assert.True(menu.Visible);
             List<string> seen = null;
             TestDb.Modal(() => F<ToolStripMenuItem>(list, "修改编号ToolStripMenuItem").PerformClick(), h =>
             {
-                F<TextBox>(h, "textBox_New").Text = "A9";
+                F<TextBox>(h, "textBox_New").Text = "B9";
                 seen = TestDb.Modal(() => F<Button>(h, "button1").PerformClick());
             });
             Assert.Contains("修改成功", seen);
-            Assert.False(new Goods().Exists("A1"));
-            Assert.Equal("A9", grid.Rows[0].Cells["Column_Code"].Value);
-            Assert.Contains("修改商品编号；原编号：A1,新编号：A9", new SummaryLog().GetSummaryList("").Rows.Cast<DataRow>().Select(r => r["Content"].ToString()));
+            Assert.True(new Goods().Exists("A1"));
+            Assert.False(new Goods().Exists("B2"));
+            Assert.Equal("B9", grid.Rows[1].Cells["Column_Code"].Value);
+            Assert.Contains("修改商品编号；原编号：B2,新编号：B9", new SummaryLog().GetSummaryList("").Rows.Cast<DataRow>().Select(r => r["Content"].ToString()));
         }
 
         [Fact]

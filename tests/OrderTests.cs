@@ -93,6 +93,14 @@ namespace Shop.Tests
             return msgs;
         }
 
+        /// <summary>Leaves a line's cell as .NET does on a click elsewhere, by raising the grid's CellValidated
+        /// for it (Mono raises it only once an edit ends).</summary>
+        static void Leave(Form f, int row, string column)
+        {
+            DataGridView g = Grid(f);
+            typeof(DataGridView).GetMethod("OnCellValidated", Private).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns[column].Index, row) });
+        }
+
         /// <summary>A purchase of the goods, each picked the given number of times.</summary>
         static void Buy(string ids, int times)
         {
@@ -118,6 +126,7 @@ namespace Shop.Tests
             Assert.Empty(Edit(f, 1, "Column_Number", "4"));
             Assert.Equal("48.00", Grid(f).Rows[1].Cells["Column_Money"].Value);
             Assert.Equal("合计数量：14 合计金额：￥348.00", Totals(f));
+            Leave(f, 0, "Column_Name");
             Assert.Equal(new[] { "保存成功" }, Save(f));
             Assert.Equal(10, Stock(1));
             Assert.Equal(4, Stock(2));
@@ -159,6 +168,7 @@ namespace Shop.Tests
             Assert.Empty(Pick(f, "1"));
             Assert.Empty(Edit(f, 0, "Column_Number", "3"));
             Assert.Equal("合计数量：3 合计金额：￥150.00", Totals(f));
+            Leave(f, 0, "Column_Name");
             Assert.Equal(new[] { "保存成功！" }, Save(f));
             Assert.Equal(7, Stock(1));
             DataRow line = new GoodsSell().GetGoodsSellList("GoodsID=1").Rows[0];
@@ -216,6 +226,23 @@ namespace Shop.Tests
             Assert.Equal(new[] { "保存成功" }, Save(f));
             Assert.Equal(2, Stock(1));
             Assert.Equal("3", new GoodsPeriod().GetPeriodList("Type=1").Rows[0]["TotalNumber"].ToString());
+        }
+
+        [Fact]
+        public void SavingAgainAfterAFailedSaveStoresEachLineOnce()
+        {
+            Setup();
+            foreach (Form f in new Form[] { Open(new FormSpin_RK(0)), Open(new FormGoodsSell(1)) })
+            {
+                Pick(f, "1");
+                SQLTJ.sql_load("alter table StockChange rename to StockChange_");
+                Assert.ThrowsAny<Exception>(() => Save(f));
+                SQLTJ.sql_load("alter table StockChange_ rename to StockChange");
+                Assert.Single(Save(f));
+            }
+            Assert.Single(new GoodsDeposit().GetGoodsDepositList("").Rows);
+            Assert.Single(new GoodsSell().GetGoodsSellList("").Rows);
+            Assert.Equal(2, Stock(1));
         }
 
         [Fact]

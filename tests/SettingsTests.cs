@@ -144,12 +144,15 @@ namespace Shop.Tests
             MasterInfo other = new Master().GetModel("zs");
             new SummaryLog().Add(new SummaryLogInfo("admin的操作", DateTime.Now, Program.CurrMaster, 0));
             new SummaryLog().Add(new SummaryLogInfo("zs的操作", DateTime.Now, other, 0));
+            // The default range takes the whole first and last day: 30 days back at midnight, and late today.
+            new SummaryLog().Add(new SummaryLogInfo("zs的早操作", DateTime.Today.AddDays(-30), other, 0));
+            new SummaryLog().Add(new SummaryLogInfo("zs的晚操作", DateTime.Today.AddDays(1).AddSeconds(-1), other, 0));
             using (FormSummaryList f = new FormSummaryList())
             {
                 f.Show();
                 Application.DoEvents();
                 DataGridView grid = TestDb.Find<DataGridView>(f, "dataGridView1");
-                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(4, grid.Rows.Count);
                 TestDb.Find<ComboBox>(f, "comboBox1").SelectedIndex = 0;
                 TestDb.Find<Button>(f, "alButton1").PerformClick();
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>());

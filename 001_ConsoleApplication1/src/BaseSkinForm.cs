@@ -20,7 +20,7 @@ namespace JalmeRix.FormUI
 
 		/// <summary>
 		/// Places the form 30 pixels above the parent's top edge; None and Vertical center it
-		/// horizontally, Both and None take the parent's width, and every mode takes its height.
+		/// horizontally, Both and Horizontal take the parent's width, and every mode takes its height.
 		/// </summary>
 		public virtual void ParentFormSizeChange(System.Drawing.Size parentSize)
 		{
@@ -36,7 +36,7 @@ namespace JalmeRix.FormUI
 			{
 				base.Width = parentSize.Width;
 			}
-			else if (ZoomMode == FormZoomMode.None)
+			else if (ZoomMode == FormZoomMode.Horizontal)
 			{
 				base.Width = parentSize.Width;
 			}

@@ -228,10 +228,11 @@ namespace ConsoleApplication1
             // Show does not block, so the fields below are set before any menu item can be
             // clicked.
             contextMenuStrip_Right.Show(this.dataGridView1, mouPoint);
-            if (dataGridView1.CurrentRow != null)
+            // The row under the cursor: on .NET a right click leaves the current row where it was.
+            if (e.RowIndex >= 0)
             {
-                currgoodscode = dataGridView1.CurrentRow.Cells["Column_Code"].FormattedValue.ToString();
-                currgoodsid = long.Parse(dataGridView1.CurrentRow.Cells["Column_id"].FormattedValue.ToString());
+                currgoodscode = dataGridView1.Rows[e.RowIndex].Cells["Column_Code"].FormattedValue.ToString();
+                currgoodsid = long.Parse(dataGridView1.Rows[e.RowIndex].Cells["Column_id"].FormattedValue.ToString());
             }
             else
             {

@@ -160,7 +160,7 @@ namespace ConsoleApplication1
                 Program.CurrMaster.ID, Program.CurrMaster.Name,
                 dateTimePicker1.Value, TotalNumber, TotalMoney, _type);
 
-            
+            GoodsDes = new List<GoodsSellInfo>();
             foreach (DataGridViewRow dr in this.dataGridView1.Rows)
             {
                 
@@ -263,6 +263,7 @@ namespace ConsoleApplication1
                 {
                     MessageBox.Show("请输入整数！");
                     e.Cancel = true;
+                    return;
                 }
                 if (i <= 0)
                 {
@@ -302,12 +303,12 @@ namespace ConsoleApplication1
 
         private void dataGridView1_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            TotalMoney = 0;
-            TotalNumber = 0;
             if (e.ColumnIndex == dataGridView1.ColumnCount - 3
                || e.ColumnIndex == dataGridView1.ColumnCount - 2
                || e.ColumnIndex == dataGridView1.ColumnCount - 1)
             {
+                TotalMoney = 0;
+                TotalNumber = 0;
                 if (e.ColumnIndex == dataGridView1.ColumnCount - 1)
                 {
                     // Editing the money recalculates the unit price. Example: 25.00 / 3 shows

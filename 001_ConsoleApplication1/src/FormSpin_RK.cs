@@ -155,6 +155,7 @@ namespace ConsoleApplication1
             // The header takes its code from label_Code and its totals from the running fields as
             // they stand now.
             depositlog = new DepositInfo(label_Code.Text, SupplyID, textBox_Supply.Text, Program.CurrMaster.ID, Program.CurrMaster.Name, DateTime.Now, TotalNumber, TotalMoney, _type);
+            GoodsDes = new List<GoodsDepositInfo>();
             foreach (DataGridViewRow r in dataGridView1.Rows)
             {
                 int intNum = int.Parse(r.Cells["Column_Number"].Value.ToString());
@@ -168,6 +169,8 @@ namespace ConsoleApplication1
             }            
             if (!(new GoodsDeposit()).Adds(depositlog, GoodsDes))
             {
+                alLoadingProgress1.Visible = false;
+                alLoadingProgress1.Stop();
                 MessageBox.Show("保存失败");
             }
             else
@@ -289,6 +292,7 @@ namespace ConsoleApplication1
                 {
                     MessageBox.Show("请输入整数！");
                     e.Cancel = true;
+                    return;
                 }
                 if (intNum <= 0)
                 {
@@ -322,12 +326,12 @@ namespace ConsoleApplication1
 
         private void dataGridView1_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            TotalMoney = 0;
-            TotalNumber = 0;
             if (e.ColumnIndex == dataGridView1.ColumnCount - 3
                 || e.ColumnIndex == dataGridView1.ColumnCount - 2
                 || e.ColumnIndex == dataGridView1.ColumnCount - 1)
             {
+                TotalMoney = 0;
+                TotalNumber = 0;
                 // Editing the amount derives the unit price, e.g. 50 / 3 = 16.67. Editing the
                 // price or quantity derives the amount, e.g. 12.50 × 4 = 50.00.
                 if (e.ColumnIndex == dataGridView1.ColumnCount - 1)

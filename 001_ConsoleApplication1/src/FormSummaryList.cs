@@ -32,8 +32,7 @@ namespace ConsoleApplication1
 
         private void FormDan_CX_Shown(object sender, EventArgs e)
         {
-            // The default range starts 30 days back. The end picker keeps the time it was created
-            // with.
+            // The default range starts 30 days back and ends today.
             dateTimePicker1.Value = DateTime.Now.AddDays(-30);
 
             SqlDAL.Master M = new SqlDAL.Master();
@@ -47,8 +46,8 @@ namespace ConsoleApplication1
         private void DataSeek()
         {
             SqlDAL.SummaryLog SL = new SqlDAL.SummaryLog();
-            // Dates are wrapped in # as date literals. Both ends of the range are inclusive.
-            string strWhere = " CreateTime>=#" + dateTimePicker1.Value + "# and  CreateTime<=#" + dateTimePicker2.Value + "#";
+            // Dates are wrapped in # as date literals. Both ends of the range are whole days, inclusive.
+            string strWhere = " CreateTime>=#" + dateTimePicker1.Value.Date + "# and  CreateTime<#" + dateTimePicker2.Value.Date.AddDays(1) + "#";
             // An item whose value is an empty string adds no operator filter, so all operators are
             // listed.
             if (comboBox1.SelectedValue.ToString() != "")

@@ -189,12 +189,12 @@ namespace ConsoleApplication1
 			{
 				form.Location = new Point(0, 0);
 			}
-			// Vertical leaves the width unchanged; every mode takes the panel's full height.
+			// None and Vertical leave the width unchanged; every mode takes the panel's full height.
 			if (zoomMode == FormZoomMode.Both)
 			{
 				form.Width = this.panel_Main.Width;
 			}
-			else if (zoomMode == FormZoomMode.None)
+			else if (zoomMode == FormZoomMode.Horizontal)
 			{
 				form.Width = this.panel_Main.Width;
 			}

@@ -29,9 +29,6 @@ namespace ConsoleApplication1
     /// </summary>
     public class ListItem
     {
-        /// <summary>
-        /// An unset ID stays empty, and GetHashCode would then throw.
-        /// </summary>
         private string id = string.Empty;
         private string name = string.Empty;
 
@@ -40,8 +37,6 @@ namespace ConsoleApplication1
         ///<param name="sname">名称</param>
         public ListItem(string sid, string sname)
         {
-            // The ID is not checked here; a non-numeric value only fails later, when GetHashCode
-            // runs.
             id = sid;
             name = sname;
         }
@@ -56,10 +51,9 @@ namespace ConsoleApplication1
         ///<returns>ID</returns>
         public override int GetHashCode()
         {
-            // The hash is the numeric ID, so a non-numeric or out-of-range ID throws. Equals is
-            // not overridden, so two items with the same ID are still distinct objects and do not
-            // match as keys.
-            return int.Parse(id);
+            // The hash is the ID's, for any ID text. Equals is not overridden, so two items with
+            // the same ID are still distinct objects and do not match as keys.
+            return id.GetHashCode();
         }
 
         ///<summary>获取ID</summary>

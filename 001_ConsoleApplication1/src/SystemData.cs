@@ -400,6 +400,7 @@ namespace ConsoleApplication1
             {
                 this.timer_bar2.Stop();
                 MessageBox.Show("数据恢复失败\n" + errMsg);
+                return;
             }
 
             if (this.progressBar_Req.Value >= 50)
