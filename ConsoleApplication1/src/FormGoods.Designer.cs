@@ -114,8 +114,8 @@ namespace ConsoleApplication1
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(716, 333);
             this.dataGridView1.TabIndex = 1006;
-            this.dataGridView1.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView2_CellMouseClick);
-            this.dataGridView1.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView2_CellMouseDoubleClick);
+            this.dataGridView1.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseClick);
+            this.dataGridView1.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseDoubleClick);
             // 
             // Column_id
             // 
@@ -248,7 +248,7 @@ namespace ConsoleApplication1
             this.ShowInTaskbar = false;
             this.Text = "商品资料";
             this.Load += new System.EventHandler(this.FormGoods_Load);
-            this.Shown += new System.EventHandler(this.FormSpinZL_SX_Shown);
+            this.Shown += new System.EventHandler(this.FormGoods_Shown);
             this.contextMenuStrip_Right.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.alLuckToolStrip1.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace ConsoleApplication1
             this.alLuckToolStrip1.Visible=read;
         }
 
-        private void FormSpinZL_SX_Shown(object sender, EventArgs e)
+        private void FormGoods_Shown(object sender, EventArgs e)
         {
             // Load runs before Shown, so column visibility and permissions are set before the
             // first fill.
@@ -219,7 +219,7 @@ namespace ConsoleApplication1
         /// <summary>
         /// 鼠标右键 右键菜单显示
         /// </summary>
-        private void dataGridView2_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void dataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // No renumbering while picking.
             if (celldbclick != null) return;
@@ -245,7 +245,7 @@ namespace ConsoleApplication1
         /// <summary>
         /// 选择双击数据项
         /// </summary>
-        private void dataGridView2_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void dataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // A double-click confirms the selection exactly as the OK button does, so the form
             // closes.

@@ -282,7 +282,7 @@ namespace ConsoleApplication1
             this.Name = "FormGoodsSell";
             this.ShowInTaskbar = false;
             this.Text = "商品销售";
-            this.Load += new System.EventHandler(this.FormSpin_RK_Load);
+            this.Load += new System.EventHandler(this.FormGoodsSell_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.alLuckToolStrip1.ResumeLayout(false);
             this.alLuckToolStrip1.PerformLayout();

@@ -233,7 +233,7 @@ namespace ConsoleApplication1
             this.Close();
         }
 
-        private void FormSpin_RK_Load(object sender, EventArgs e)
+        private void FormGoodsSell_Load(object sender, EventArgs e)
         {
             label_Code.Text = (_type == 0 ? "S" : "J") + DateTime.Now.ToString("yyyyMMddHHmmss");
             dataGridView1.Columns["Column_Money"].ReadOnly = Funchant.Price_Mod;

@@ -246,7 +246,7 @@ namespace ConsoleApplication1
             this.Name = "FormGoods_PeriodAdd";
             this.ShowInTaskbar = false;
             this.Text = "库存变动";
-            this.Load += new System.EventHandler(this.FormSpin_RK_Load);
+            this.Load += new System.EventHandler(this.FormGoods_PeriodAdd_Load);
             this.alLuckToolStrip1.ResumeLayout(false);
             this.alLuckToolStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -159,7 +159,7 @@ namespace ConsoleApplication1
             Close();
         }
 
-        private void FormSpin_RK_Load(object sender, System.EventArgs e)
+        private void FormGoods_PeriodAdd_Load(object sender, System.EventArgs e)
         {
             label_Code.Text = "J" + DateTime.Now.ToString("yyyyMMddHHmmss");
             Text = _type ? "增加库存" : "减少库存";

@@ -120,7 +120,7 @@ namespace ConsoleApplication1
             this.Name = "FormPeriodGoods";
             this.ShowInTaskbar = false;
             this.Text = "订单详细";
-            this.Shown += new System.EventHandler(this.FormSpinQC_GL_Shown);
+            this.Shown += new System.EventHandler(this.FormPeriodGoods_Shown);
             this.Controls.SetChildIndex(this.alButton1, 0);
             this.Controls.SetChildIndex(this.dataGridView1, 0);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -24,7 +24,7 @@ namespace ConsoleApplication1
        
         #endregion
 
-        private void FormSpinQC_GL_Shown(object sender, EventArgs e)
+        private void FormPeriodGoods_Shown(object sender, EventArgs e)
         {
             goodssize();
         }

@@ -107,7 +107,7 @@ namespace ConsoleApplication1
             this.Name = "FormRegistration";
             this.ShowInTaskbar = false;
             this.Text = "商品设置";
-            this.Load += new System.EventHandler(this.FormGoodsSet_Load);
+            this.Load += new System.EventHandler(this.FormRegistration_Load);
             this.Controls.SetChildIndex(this.Label_Code, 0);
             this.Controls.SetChildIndex(this.Label_Name, 0);
             this.Controls.SetChildIndex(this.TextBox_Name, 0);
@@ -124,7 +124,7 @@ namespace ConsoleApplication1
             InitializeComponent();
         }
 
-        private void FormGoodsSet_Load(object sender, EventArgs e)
+        private void FormRegistration_Load(object sender, EventArgs e)
         {
             textBox_ID.Text = Program.ProID;
         }

@@ -30,7 +30,7 @@ namespace ConsoleApplication1
             InitializeComponent();
         }
 
-        private void FormDan_CX_Shown(object sender, EventArgs e)
+        private void FormSummaryList_Shown(object sender, EventArgs e)
         {
             // The default range starts 30 days back and ends today.
             dateTimePicker1.Value = DateTime.Now.AddDays(-30);
@@ -230,7 +230,7 @@ namespace ConsoleApplication1
             this.Name = "FormSummaryList";
             this.ShowInTaskbar = false;
             this.Text = "操作日志";
-            this.Shown += new System.EventHandler(this.FormDan_CX_Shown);
+            this.Shown += new System.EventHandler(this.FormSummaryList_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
