@@ -28,7 +28,7 @@ namespace ConsoleApplication1
         {
             // Load runs before Shown, so column visibility and permissions are set before the
             // first fill.
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace ConsoleApplication1
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace ConsoleApplication1
                       
             FormGoodsSet f_set = new FormGoodsSet();
             f_set.Text = "添加商品";
-            // Bin is hooked to the set form's save event so the grid reloads after a save.
-            f_set.but_click += new GoodsHdel(Bin);
+            // BindList is hooked to the set form's save event so the grid reloads after a save.
+            f_set.but_click += new GoodsHdel(BindList);
             GoodsMain f = new GoodsMain(f_set);
             f.ShowDialog();
         }
@@ -65,7 +65,7 @@ namespace ConsoleApplication1
         /// <summary>
         /// 执行查询
         /// </summary>
-        private void Bin()
+        private void BindList()
         {
             // Clear first so that repeated searches do not append duplicate rows.
             dataGridView1.Rows.Clear();
@@ -101,7 +101,7 @@ namespace ConsoleApplication1
 
             FormGoodsSet f_set = new FormGoodsSet(item);
             f_set.Text = "修改商品";
-            f_set.but_click += new GoodsHdel(Bin);
+            f_set.but_click += new GoodsHdel(BindList);
             GoodsMain f = new GoodsMain(f_set);
             f.ShowDialog();
         }
@@ -150,7 +150,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("删除成功", "");
             else MessageBox.Show("删除失败", "");
             // Reloads whether the delete succeeded or failed.
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ConsoleApplication1
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) //13
-                Bin();
+                BindList();
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace ConsoleApplication1
             FormGoodsCode f = new FormGoodsCode(currgoodscode);
             f.ShowDialog();
             // Reloads so the renumbered code shows.
-            Bin();
+            BindList();
         }
 
       

@@ -26,11 +26,11 @@ namespace ConsoleApplication1
 
         private void FormPeriodGoods_Shown(object sender, EventArgs e)
         {
-            goodssize();
+            BindList();
         }
 
         #region "Methods"
-        private void goodssize()
+        private void BindList()
         {
             GoodsPeriod sqlPeriod = new GoodsPeriod();
             // Apostrophes are doubled so the code stays inside the quoted literal, and a null code

@@ -18,13 +18,13 @@ namespace ConsoleApplication1
         private void FormStaff_Load(object sender, EventArgs e)
         {
             comboBox_Sex.SelectedIndex = 0;
-            Bin();
+            BindList();
         }
 
         /// <summary>
         /// 加载经手人列表
         /// </summary>
-        private void Bin()
+        private void BindList()
         {
             DataTable dt = new Staff().GetStaffList("");
             dataGridView1.Rows.Clear();
@@ -83,7 +83,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("经手人姓名重复"); return;
             }
             if (!st.Add(staff)) MessageBox.Show("添加失败", "");
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("经手人姓名重复"); return;
             }
             if (!st.Update(staff)) MessageBox.Show("修改失败", "");
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace ConsoleApplication1
             if (MessageBox.Show("此操作将不可恢复，是否继续？", "经手人删除", MessageBoxButtons.YesNo) ==
                  DialogResult.No) return;
             if (!new Staff().Del(long.Parse(row.Cells["Column_id"].Value.ToString()))) MessageBox.Show("删除失败", "");
-            Bin();
+            BindList();
         }
 
         private void alButton_Close_Click(object sender, EventArgs e)

@@ -17,13 +17,13 @@ namespace ConsoleApplication1
 
         private void FormSupply_Load(object sender, EventArgs e)
         {
-            Bin();
+            BindList();
         }
 
         /// <summary>
         /// 加载供应商列表
         /// </summary>
-        private void Bin()
+        private void BindList()
         {
             DataTable dt = new Supply().GetSupplyList("");
             dataGridView1.Rows.Clear();
@@ -82,7 +82,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("供应商名称重复"); return;
             }
             if (!sp.Add(supply)) MessageBox.Show("添加失败", "");
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("供应商名称重复"); return;
             }
             if (!sp.Update(supply)) MessageBox.Show("修改失败", "");
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ConsoleApplication1
                 MessageBox.Show("此供应商已有进货单，不能删除"); return;
             }
             if (!sp.Del(id)) MessageBox.Show("删除失败", "");
-            Bin();
+            BindList();
         }
 
         private void alButton_Close_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace ConsoleApplication1
         public GH_Brand()
         {
             InitializeComponent();
-            Bin();
+            BindList();
         }
 
         private void InitializeComponent()
@@ -48,7 +48,7 @@ namespace ConsoleApplication1
             this.PerformLayout();
         }
 
-        private void Bin()
+        private void BindList()
         {
             shown("select id,[Name] from Brand order by [Name]", "Name", "id");
         }
@@ -68,7 +68,7 @@ namespace ConsoleApplication1
             if (textBox1.Text.Trim() == "") { MessageBox.Show("请输入品牌名称"); return; }
             if (new Brand().Exists(textBox1.Text.Trim())) { MessageBox.Show("品牌已存在"); return; }
             new Brand().Add(new BrandInfo(textBox1.Text.Trim()));
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace ConsoleApplication1
             BrandInfo brand = new BrandInfo(textBox1.Text.Trim());
             brand.ID = long.Parse(listBox1.SelectedValue.ToString());
             new Brand().Update(brand);
-            Bin();
+            BindList();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace ConsoleApplication1
             long id = long.Parse(listBox1.SelectedValue.ToString());
             if (new Brand().DataExists(id)) { MessageBox.Show("此品牌已使用，不能删除"); return; }
             new Brand().Del(id);
-            Bin();
+            BindList();
         }
 
         /// <summary>

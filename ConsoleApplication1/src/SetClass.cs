@@ -22,7 +22,7 @@ namespace ConsoleApplication1
         public SetClass()
         {
             InitializeComponent();
-            Bin();
+            BindTree();
         }
 
         private void InitializeComponent()
@@ -123,7 +123,7 @@ namespace ConsoleApplication1
         /// <summary>
         /// 加载类别树
         /// </summary>
-        private void Bin()
+        private void BindTree()
         {
             treeView1.Nodes.Clear();
             dtClass = new GoodsClass().GetList("");
@@ -145,7 +145,7 @@ namespace ConsoleApplication1
             // Node names are "class_" + ID; the root "class_0" has an empty Tag, so its children get "0,".
             int parentID = int.Parse(node.Name.Substring(6));
             new GoodsClass().Add(new GoodsClassInfo(textBox1.Text.Trim(), parentID, node.Tag.ToString() + parentID + ","));
-            Bin();
+            BindTree();
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace ConsoleApplication1
             info.ID = int.Parse(node.Name.Substring(6));
             info.ClassName = textBox1.Text.Trim();
             new GoodsClass().Update(info);
-            Bin();
+            BindTree();
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace ConsoleApplication1
             {
                 MessageBox.Show("此类别下有商品，不能删除"); return;
             }
-            Bin();
+            BindTree();
         }
     }
 }
