@@ -14,10 +14,10 @@ namespace SqlDAL
         /// <summary>
         /// 数据更新
         /// </summary>
-        public bool Update(ArgumentsInfo demol)
+        public bool Update(ArgumentsInfo model)
         {
             string strSql = "update Arguments set Number_Neg={0},Pur_Mod={1},Price_Mod={2}";
-            strSql = string.Format(strSql, demol.Number_Neg, demol.Pur_Mod, demol.Price_Mod);
+            strSql = string.Format(strSql, model.Number_Neg, model.Pur_Mod, model.Price_Mod);
             return SQLTJ.sql_load(strSql);
         }
         /// <summary>

@@ -36,23 +36,23 @@ namespace SqlDAL
         /// <summary>
         /// 更新总项
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Update(BrandInfo master)
+        public bool Update(BrandInfo model)
         {
-            string sql = "update brand set Name='{0}' where id=" + master.ID;
-            sql = string.Format(sql, SqlText.Quote(master.Name));
+            string sql = "update brand set Name='{0}' where id=" + model.ID;
+            sql = string.Format(sql, SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
         /// 添加总项
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Add(BrandInfo master)
+        public bool Add(BrandInfo model)
         {
             string sql = "insert into brand (Name) values ('{0}')";
-            sql = string.Format(sql, SqlText.Quote(master.Name));
+            sql = string.Format(sql, SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>

@@ -24,23 +24,23 @@ namespace SqlDAL
         /// <summary>
         /// 更新总项
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Update(ColorsInfo master)
+        public bool Update(ColorsInfo model)
         {
-            string sql = "update Color set Name='{0}' where id=" + master.ID;
-            sql = string.Format(sql, SqlText.Quote(master.Name));
+            string sql = "update Color set Name='{0}' where id=" + model.ID;
+            sql = string.Format(sql, SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
         /// 添加总项
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Add(ColorsInfo master)
+        public bool Add(ColorsInfo model)
         {
             string sql = "insert into Color (Name) values ('{0}')";
-            sql = string.Format(sql, SqlText.Quote(master.Name));
+            sql = string.Format(sql, SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
 

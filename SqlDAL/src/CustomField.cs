@@ -28,9 +28,9 @@ namespace SqlDAL
         /// <summary>
         /// 添加
         /// </summary>
-        /// <param name="order"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Add(CustomFieldInfo order)
+        public bool Add(CustomFieldInfo model)
         {
             string ConString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=./D/default.luck;Jet OLEDB:System Database=./D/s.luck;User ID=ixleren;Password=<password>;";
             //流程:1.创建Cstalog实体类对象->2.创建连接数据库的实体类对象->3.通过连接字符串打开数据库文件->4.指定Cstalog实体类对象需要操作的数据库对象
@@ -39,16 +39,16 @@ namespace SqlDAL
             conn.Open(ConString, null, null, -1);
             cat.ActiveConnection = conn;
             //5(获取表对象)->table是Cstalog对象Tables集合中的一个对象;
-            ADOX.Table tbl_Stu = cat.Tables["Goods"];
+            ADOX.Table table = cat.Tables["Goods"];
             try
             {
                 //ADOX.Column 创建列对象类的实体类对象
                 ADOX.Column p = new ColumnClass();
-                p.Name = order.Field; //设置列名
+                p.Name = model.Field; //设置列名
                 p.ParentCatalog = cat;
                 p.Properties["jet oledb:allow zero length"].Value = true;
                 //添加到Columns集合中
-                tbl_Stu.Columns.Append(p, ADOX.DataTypeEnum.adVarWChar, order.Length);
+                table.Columns.Append(p, ADOX.DataTypeEnum.adVarWChar, model.Length);
             }
             catch
             {
@@ -62,18 +62,18 @@ namespace SqlDAL
                 cat = null;
             }
             string sql = "insert into CustomField (Field,FieldName,FieldType,Info,Length) values('{0}','{1}','{2}','{3}',{4}) ";
-            sql = string.Format(sql, SqlText.Quote(order.Field), SqlText.Quote(order.FieldName), SqlText.Quote(order.FieldType), SqlText.Quote(order.Info), order.Length);
+            sql = string.Format(sql, SqlText.Quote(model.Field), SqlText.Quote(model.FieldName), SqlText.Quote(model.FieldType), SqlText.Quote(model.Info), model.Length);
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
         /// 更新
         /// </summary>
-        /// <param name="order"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Update(CustomFieldInfo order)
+        public bool Update(CustomFieldInfo model)
         {
             string sql = "update CustomField set Field='{0}',FieldName='{1}',FieldType='{2}',Info='{3}',Length={4} where ID={5}";
-            sql = string.Format(sql, SqlText.Quote(order.Field), SqlText.Quote(order.FieldName), SqlText.Quote(order.FieldType), SqlText.Quote(order.Info), order.Length, order.ID);
+            sql = string.Format(sql, SqlText.Quote(model.Field), SqlText.Quote(model.FieldName), SqlText.Quote(model.FieldType), SqlText.Quote(model.Info), model.Length, model.ID);
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
@@ -90,11 +90,11 @@ namespace SqlDAL
             ADODB.Connection conn = new ADODB.ConnectionClass();
             conn.Open(ConString, null, null, -1);
             cat.ActiveConnection = conn;
-            ADOX.Table tbl_Stu;
+            ADOX.Table table;
             try
             {
-                tbl_Stu = cat.Tables["Goods"];
-                tbl_Stu.Columns.Delete(colname);
+                table = cat.Tables["Goods"];
+                table.Columns.Delete(colname);
             }
             catch
             {

@@ -96,7 +96,7 @@ namespace SqlDAL
         /// <summary>
         /// 增加进货
         /// </summary>
-        public bool Adds(DepositInfo order, List<GoodsDepositInfo> demols)
+        public bool Adds(DepositInfo order, List<GoodsDepositInfo> items)
         {
             List<string> sql = new List<string>();
             string strSql = "insert into Deposit (Code,SupplyID,SupplyName,MasterID,MasterName,CreateTime,TotalNumber,TotalMoney,Type) values('{0}',{1},'{2}',{3},'{4}','{5}',{6},{7},{8}) ";
@@ -114,7 +114,7 @@ namespace SqlDAL
                 numberType = -1;
                 chaType = 2;
             }
-            foreach (GoodsDepositInfo item in demols)
+            foreach (GoodsDepositInfo item in items)
             {
                 strSql = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
                 strSql += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";

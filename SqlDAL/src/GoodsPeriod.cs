@@ -74,39 +74,39 @@ namespace SqlDAL
         /// 添加盘点单
         /// </summary>
         /// <param name="order"></param>
-        /// <param name="demols"></param>
+        /// <param name="items"></param>
         /// <returns></returns>
-        public bool Adds(PeriodInfo order, List<GoodsPeriodInfo> demols)
+        public bool Adds(PeriodInfo order, List<GoodsPeriodInfo> items)
         {
             List<string> sqls = new List<string>();
-            string file = "insert into Period ([Code],MasterID,MasterName,CreateTime,TotalNumber,[Type]) values('{0}',{1},'{2}',#{3}#,{4},{5}) ";
-            file = string.Format(file, SqlText.Quote(order.Code), order.MasterID, SqlText.Quote(order.MasterName), order.CreateTime, order.TotalNumber, order.Type);
-            sqls.Add(file);
-            int t = order.Type == 0 ? 1 : -1;
-            int ot = order.Type == 0 ? 3 : 4;
-            foreach (GoodsPeriodInfo demol in demols)
+            string sql = "insert into Period ([Code],MasterID,MasterName,CreateTime,TotalNumber,[Type]) values('{0}',{1},'{2}',#{3}#,{4},{5}) ";
+            sql = string.Format(sql, SqlText.Quote(order.Code), order.MasterID, SqlText.Quote(order.MasterName), order.CreateTime, order.TotalNumber, order.Type);
+            sqls.Add(sql);
+            int numberType = order.Type == 0 ? 1 : -1;
+            int chaType = order.Type == 0 ? 3 : 4;
+            foreach (GoodsPeriodInfo item in items)
             {
-                file = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
-                file += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";
-                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Number * t, System.DateTime.Now, ot, order.MasterID, SqlText.Quote(order.MasterName));
-                sqls.Add(file);
+                sql = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
+                sql += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";
+                sql = string.Format(sql, SqlText.Quote(item.Code), item.GoodsID, item.Number * numberType, System.DateTime.Now, chaType, order.MasterID, SqlText.Quote(order.MasterName));
+                sqls.Add(sql);
 
-                file = "insert into GoodsPeriod ([Code],GoodsID,[Number]) values('{0}',{1},{2})";
-                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Number);
-                sqls.Add(file);
+                sql = "insert into GoodsPeriod ([Code],GoodsID,[Number]) values('{0}',{1},{2})";
+                sql = string.Format(sql, SqlText.Quote(item.Code), item.GoodsID, item.Number);
+                sqls.Add(sql);
                 //更新
-                GoodsStock gmc = new GoodsStock();
-                if (gmc.Exists(demol.GoodsID))
+                GoodsStock goodsstock = new GoodsStock();
+                if (goodsstock.Exists(item.GoodsID))
                 {
-                    file = "update GoodsStock set [Number]=[Number] + {0} where GoodsID={1}";
-                    file = string.Format(file, demol.Number * t, demol.GoodsID);
+                    sql = "update GoodsStock set [Number]=[Number] + {0} where GoodsID={1}";
+                    sql = string.Format(sql, item.Number * numberType, item.GoodsID);
                 }
                 else
                 {
-                    file = "insert into GoodsStock( [Number], GoodsID) values ({0},{1})";
-                    file = string.Format(file, demol.Number * t, demol.GoodsID);
+                    sql = "insert into GoodsStock( [Number], GoodsID) values ({0},{1})";
+                    sql = string.Format(sql, item.Number * numberType, item.GoodsID);
                 }
-                sqls.Add(file);
+                sqls.Add(sql);
             }
             
             return SQLTJ.sql_load(sqls, 1);

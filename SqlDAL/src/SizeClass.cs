@@ -26,11 +26,11 @@ namespace SqlDAL
         /// 尺码名是否存在
         /// </summary>
         /// <param name="Name"></param>
-        /// <param name="GoodsID"></param>
+        /// <param name="ClassID"></param>
         /// <returns></returns>
-        public bool Exists(string Name, long GoodsID)
+        public bool Exists(string Name, long ClassID)
         {
-            string sql = "select * from Size where Name='" + SqlText.Quote(Name) + "' and ClassID=" + GoodsID;
+            string sql = "select * from Size where Name='" + SqlText.Quote(Name) + "' and ClassID=" + ClassID;
             DataTable dt = SQLTJ.SqlSelect(sql);
             if (dt.Rows.Count > 0)
                 return true;
@@ -120,23 +120,23 @@ namespace SqlDAL
         /// <summary>
         /// 更新尺码类名
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool UpdateClass(SizeClassInfo master)
+        public bool UpdateClass(SizeClassInfo model)
         {
-            string sql = "update SizeClass set Name='{0}' where id=" + master.ID;
-            sql = string.Format(sql,SqlText.Quote(master.Name));
+            string sql = "update SizeClass set Name='{0}' where id=" + model.ID;
+            sql = string.Format(sql,SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
         /// 添加尺码类
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool AddClass(SizeClassInfo master)
+        public bool AddClass(SizeClassInfo model)
         {
             string sql = "insert into SizeClass (Name) values ('{0}')";
-            sql = string.Format(sql,SqlText.Quote(master.Name));
+            sql = string.Format(sql,SqlText.Quote(model.Name));
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
@@ -155,23 +155,23 @@ namespace SqlDAL
         /// <summary>
         /// 更新尺码
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool UpdateSize(SizeInfo master)
+        public bool UpdateSize(SizeInfo model)
         {
-            string sql = "update Size set Name='{0}',Code='{1}',ClassID={2} where id=" + master.ID;
-            sql = string.Format(sql,SqlText.Quote(master.Name),SqlText.Quote(master.Code),master.ClassID);
+            string sql = "update Size set Name='{0}',Code='{1}',ClassID={2} where id=" + model.ID;
+            sql = string.Format(sql,SqlText.Quote(model.Name),SqlText.Quote(model.Code),model.ClassID);
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>
         /// 添加尺码
         /// </summary>
-        /// <param name="master"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool AddSize(SizeInfo master)
+        public bool AddSize(SizeInfo model)
         {
             string sql = "insert into Size (Name,Code,ClassID) values ('{0}','{1}',{2})";
-            sql = string.Format(sql,SqlText.Quote(master.Name),SqlText.Quote(master.Code),master.ClassID);
+            sql = string.Format(sql,SqlText.Quote(model.Name),SqlText.Quote(model.Code),model.ClassID);
             return SQLTJ.sql_load(sql, 1);
         }
         /// <summary>

@@ -16,10 +16,10 @@ namespace SqlDAL
        /// <summary>
        /// 增加一条数据
        /// </summary>
-        public bool Add(SummaryLogInfo demol)
+        public bool Add(SummaryLogInfo model)
         {
             string strSql = "insert into SummaryLog (Content,CreateTime,MasterID,MasterName,Type,MasterAccount) values ('{0}','{1}',{2},'{3}',{4},'{5}')";
-            strSql = string.Format(strSql, SQLTJ.SafeText(demol.Content), demol.CreateTime,demol.MasterID,SQLTJ.SafeText(demol.MasterName),demol.Type,SQLTJ.SafeText(demol.MasterAccount));
+            strSql = string.Format(strSql, SQLTJ.SafeText(model.Content), model.CreateTime,model.MasterID,SQLTJ.SafeText(model.MasterName),model.Type,SQLTJ.SafeText(model.MasterAccount));
             return SQLTJ.sql_load(strSql);
         }
 

@@ -54,46 +54,46 @@ namespace ConsoleApplication1
         /// 添加
         /// </summary>
         /// <param name="order"></param>
-        /// <param name="demols"></param>
+        /// <param name="items"></param>
         /// <returns></returns>
-        public bool Adds(SellLogInfo order, List<GoodsSellInfo> demols)
+        public bool Adds(SellLogInfo order, List<GoodsSellInfo> items)
         {
 
             List<string> sqls = new List<string>();
-            string file = "insert into SellLog (Code,StaffID,StaffName,MasterID,MasterName,CreateTime,TotalNumber,TotalMoney,Type) values('{0}',{1},'{2}',{3},'{4}',#{5}#,{6},{7},{8}) ";
-            file = string.Format(file, SqlText.Quote(order.Code), order.StaffID, SqlText.Quote(order.StaffName), order.MasterID, SqlText.Quote(order.MasterName), order.CreateTime, order.TotalNumber, order.TotalMoney, order.Type);
-            sqls.Add(file);
-            int t = order.Type == 0 ? 1 : -1;
-            foreach (GoodsSellInfo demol in demols)
+            string sql = "insert into SellLog (Code,StaffID,StaffName,MasterID,MasterName,CreateTime,TotalNumber,TotalMoney,Type) values('{0}',{1},'{2}',{3},'{4}',#{5}#,{6},{7},{8}) ";
+            sql = string.Format(sql, SqlText.Quote(order.Code), order.StaffID, SqlText.Quote(order.StaffName), order.MasterID, SqlText.Quote(order.MasterName), order.CreateTime, order.TotalNumber, order.TotalMoney, order.Type);
+            sqls.Add(sql);
+            int numberType = order.Type == 0 ? 1 : -1;
+            foreach (GoodsSellInfo item in items)
             {
-                file = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
-                file += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";
-                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Number * -t, System.DateTime.Now, order.Type == 0 ? 5 : 6, order.MasterID, SqlText.Quote(order.MasterName));
-                sqls.Add(file);
-                file = "insert into GoodsSell (Code,GoodsID,Price,[Number],[Money],Type) values('{0}',{1},{2},{3},{4},{5})";
-                file = string.Format(file, SqlText.Quote(demol.Code), demol.GoodsID, demol.Price, demol.Number, demol.Money, demol.Type);
-                sqls.Add(file);
+                sql = "insert into StockChange (OrderCode,GoodsID,[Number],[CreateTime],Type,MasterID,MasterName)";
+                sql += "values('{0}',{1},{2},#{3}#,{4},{5},'{6}')";
+                sql = string.Format(sql, SqlText.Quote(item.Code), item.GoodsID, item.Number * -numberType, System.DateTime.Now, order.Type == 0 ? 5 : 6, order.MasterID, SqlText.Quote(order.MasterName));
+                sqls.Add(sql);
+                sql = "insert into GoodsSell (Code,GoodsID,Price,[Number],[Money],Type) values('{0}',{1},{2},{3},{4},{5})";
+                sql = string.Format(sql, SqlText.Quote(item.Code), item.GoodsID, item.Price, item.Number, item.Money, item.Type);
+                sqls.Add(sql);
                 //更新
-                if (demol.Type)
+                if (item.Type)
                 {
-                    file = "update Com set [Number]=[Number] - {0} where ID={1}";
-                    file = string.Format(file, demol.Number * t, demol.GoodsID);
-                    sqls.Add(file);
+                    sql = "update Com set [Number]=[Number] - {0} where ID={1}";
+                    sql = string.Format(sql, item.Number * numberType, item.GoodsID);
+                    sqls.Add(sql);
                 }
                 else
                 {
-                    GoodsStock gmc = new GoodsStock();
-                    if (gmc.Exists(demol.GoodsID))
+                    GoodsStock goodsstock = new GoodsStock();
+                    if (goodsstock.Exists(item.GoodsID))
                     {
-                        file = "update GoodsStock set [Number]=[Number] - {0} where GoodsID={1}";
-                        file = string.Format(file, demol.Number * t, demol.GoodsID);
+                        sql = "update GoodsStock set [Number]=[Number] - {0} where GoodsID={1}";
+                        sql = string.Format(sql, item.Number * numberType, item.GoodsID);
                     }
                     else
                     {
-                        file = "insert into GoodsStock( [Number], GoodsID) values ({0},{1})";
-                        file = string.Format(file, -1 * (demol.Number * t), demol.GoodsID);
+                        sql = "insert into GoodsStock( [Number], GoodsID) values ({0},{1})";
+                        sql = string.Format(sql, -1 * (item.Number * numberType), item.GoodsID);
                     }
-                    sqls.Add(file);
+                    sqls.Add(sql);
                 }
             }
 
