@@ -1,5 +1,3 @@
-#define TRACE
-
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

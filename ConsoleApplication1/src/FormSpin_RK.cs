@@ -67,7 +67,7 @@ namespace ConsoleApplication1
             // If no piece parsed, no query runs and only the total labels are refreshed.
             if (type == "Goods" && safeIDs != "")
             {
-                DataTable dtb = (new Goods()).GetGoodsList(" GoodsID in (" + safeIDs + ")");
+                DataTable dtb = new Goods().GetGoodsList(" GoodsID in (" + safeIDs + ")");
                 foreach (DataRow row in dtb.Rows)
                 {
                     isHav = false;

@@ -1,5 +1,3 @@
-#define TRACE
-
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -112,11 +110,11 @@ namespace ConsoleApplication1
 		private void toolStripButton_Item_Click(object sender, EventArgs e)
 		{
 			ToolStripButton toolStripButton = (ToolStripButton)sender;
-			foreach (ToolStripButton toolStripButton2 in this.alToolStrip_Main.Items)
+			foreach (ToolStripButton item in this.alToolStrip_Main.Items)
 			{
-				if (toolStripButton2.Name != toolStripButton.Name)
+				if (item.Name != toolStripButton.Name)
 				{
-					toolStripButton2.Checked = false;
+					item.Checked = false;
 				}
 			}
 			// Siblings are unchecked first so only the clicked button stays checked, even though
@@ -148,7 +146,7 @@ namespace ConsoleApplication1
 
 		private void linkLabel_Item_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			string name = (((LinkLabel)sender)).Name;
+			string name = ((LinkLabel)sender).Name;
 		}
 
 		private void MainFormDoSomething(string what, string para)

@@ -1,5 +1,3 @@
-#define TRACE
-
 using System;
 using System.Windows.Forms;
 using AlSkin.AlForm;

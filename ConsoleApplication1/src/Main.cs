@@ -78,7 +78,7 @@ namespace ConsoleApplication1
                 wb.ScrollBarsEnabled = false;
                 wb.WebBrowserShortcutsEnabled = false;
                 wb.Dock = DockStyle.None;
-                wb.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom);
+                wb.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
                 wb.DocumentText = html;
             }
 

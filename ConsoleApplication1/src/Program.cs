@@ -82,8 +82,7 @@ namespace ConsoleApplication1
             // without a logged-in user, and inspectAutc must not run then.
             if (CurrMaster != null)
             {
-                string f = CurrMaster.Authority;
-                Autc = f.Split(',');
+                Autc = CurrMaster.Authority.Split(',');
             }
             // The first file line prefixed with "T" becomes the ID. The second line is the code,
             // "" when absent.
@@ -162,8 +161,8 @@ namespace ConsoleApplication1
         /// </summary>
         private static void CreateGoodsClassItem(ref TreeNode node, DataTable dtClass, string parentID)
         {
-            DataRow[] foeders = dtClass.Select("parentID=" + parentID);
-            foreach (DataRow dr in foeders)
+            DataRow[] children = dtClass.Select("parentID=" + parentID);
+            foreach (DataRow dr in children)
             {
                 string str = "class_" + dr["ID"].ToString();
                 TreeNode nd = new TreeNode();
@@ -186,8 +185,8 @@ namespace ConsoleApplication1
             // Food, --Fruit, ----Apple, then the next sibling of Fruit is again "--".
             if (pid != "0") index++;
 
-            DataRow[] foeders = dtData.Select("parentID="+ pid);
-            foreach (DataRow dr in foeders)
+            DataRow[] children = dtData.Select("parentID="+ pid);
+            foreach (DataRow dr in children)
             {
                 string strIndex = "";
                 for (int i = 0; i < index; i++)
