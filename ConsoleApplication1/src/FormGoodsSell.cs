@@ -289,9 +289,9 @@ namespace ConsoleApplication1
                     DataGridViewRow r = this.dataGridView1.Rows[e.RowIndex];
                     // The edited quantity is read through EditedFormattedValue because the new
                     // value is not yet committed to the cell while validation runs.
-                    int nuvalu = new GoodsStock().StockNumber(
+                    int stockNumber = new GoodsStock().StockNumber(
                     Int32.Parse(r.Cells["ID"].FormattedValue.ToString()));
-                    if (Int32.Parse(r.Cells["Column_Number"].EditedFormattedValue.ToString()) > nuvalu)
+                    if (Int32.Parse(r.Cells["Column_Number"].EditedFormattedValue.ToString()) > stockNumber)
                     {
                         MessageBox.Show("库存数量不足！", "");
 

@@ -206,34 +206,34 @@ namespace ConsoleApplication1
                 // Custom field values are read from the item's own row, with one column for each
                 // Field name.
                 DataRow dataRow = new SqlDAL.Goods().GetItem(" ID=" + this._goods.id).Rows[0];
-                foreach (DataRow dataRow2 in this.listFields.Rows)
+                foreach (DataRow fieldRow in this.listFields.Rows)
                 {
-                    Control[] controls = this.alGroupBox1.Controls.Find(dataRow2["Field"].ToString(), false);
+                    Control[] controls = this.alGroupBox1.Controls.Find(fieldRow["Field"].ToString(), false);
                     if (controls.Length == 1 && controls[0] != null)
                     {
                         Control control = controls[0];
-                        string a;
-                        if ((a = dataRow2["FieldType"].ToString()) != null)
+                        string fieldType;
+                        if ((fieldType = fieldRow["FieldType"].ToString()) != null)
                         {
-                            if (!(a == "varchar"))
+                            if (!(fieldType == "varchar"))
                             {
-                                if (!(a == "date"))
+                                if (!(fieldType == "date"))
                                 {
-                                    if (a == "select")
+                                    if (fieldType == "select")
                                     {
                                         if (control != null)
                                         {
-                                            ((ComboBox)control).SelectedItem = dataRow[dataRow2["Field"].ToString()].ToString();
+                                            ((ComboBox)control).SelectedItem = dataRow[fieldRow["Field"].ToString()].ToString();
                                         }
                                     }
                                 }
-                                else if (control != null && dataRow[dataRow2["Field"].ToString()].ToString() != "")
+                                else if (control != null && dataRow[fieldRow["Field"].ToString()].ToString() != "")
                                 {
                                     // If a stored date cannot be parsed, the picker keeps its
                                     // current value.
                                     try
                                     {
-                                        ((DateTimePicker)control).Value = DateTime.Parse(dataRow[dataRow2["Field"].ToString()].ToString());
+                                        ((DateTimePicker)control).Value = DateTime.Parse(dataRow[fieldRow["Field"].ToString()].ToString());
                                     }
                                     catch
                                     {
@@ -242,7 +242,7 @@ namespace ConsoleApplication1
                             }
                             else if (control != null)
                             {
-                                ((TextBox)control).Text = dataRow[dataRow2["Field"].ToString()].ToString();
+                                ((TextBox)control).Text = dataRow[fieldRow["Field"].ToString()].ToString();
                             }
                         }
                     }
@@ -265,16 +265,16 @@ namespace ConsoleApplication1
                 label.Text = dataRow["FieldName"] + "：";
                 label.Width = 100;
                 list.Add(label);
-                string a;
-                if ((a = dataRow["FieldType"].ToString()) != null)
+                string fieldType;
+                if ((fieldType = dataRow["FieldType"].ToString()) != null)
                 {
                     TextBox textBox;
-                    if (!(a == "varchar"))
+                    if (!(fieldType == "varchar"))
                     {
                         DateTimePicker dateTimePicker;
-                        if (!(a == "date"))
+                        if (!(fieldType == "date"))
                         {
-                            if (a == "select")
+                            if (fieldType == "select")
                             {
                                 ComboBox comboBox = new ComboBox();
                                 comboBox.Width = 180;

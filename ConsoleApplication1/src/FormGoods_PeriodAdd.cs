@@ -57,28 +57,28 @@ namespace ConsoleApplication1
                         idList.Add(goodsId.ToString());
                 }
                 DataTable dt = idList.Count == 0 ? new DataTable() : new Goods().GetGoodsList(" GoodsID in (" + string.Join(",", idList.ToArray()) + ")");
-                foreach (DataRow dr1 in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
                     insertFlag = false;
                     // When removing stock and negative stock is not allowed, goods with stock
                     // under 1 are skipped and their codes are collected for one message.
-                    if (int.Parse(dr1["Number"].ToString()) < 1 && !Funchant.Number_Neg && !_type)
+                    if (int.Parse(row["Number"].ToString()) < 1 && !Funchant.Number_Neg && !_type)
                     {
-                        errCode += errCode == "" ? dr1["Code"].ToString() : "," + dr1["Code"].ToString();
+                        errCode += errCode == "" ? row["Code"].ToString() : "," + row["Code"].ToString();
                         continue;
                     }
                     for (int i = 0; i < rowCount; i++)//查找当前datagridview中是否已存在该产品 
                     {
                         dr = dataGridView1.Rows[i];
-                        if (dr.Cells["id"].FormattedValue.ToString() == dr1["GoodsID"].ToString())
+                        if (dr.Cells["id"].FormattedValue.ToString() == row["GoodsID"].ToString())
                         {
                             // A repeat pick adds 1 to the existing row only while stock is above
                             // the quantity already entered. Otherwise the code is reported, and
                             // the decrement offsets the increment below so the total stays
                             // unchanged.
-                            if (int.Parse(dr1["Number"].ToString()) <= int.Parse(dr.Cells["Column_Number"].Value.ToString()) && !Funchant.Number_Neg && !_type)
+                            if (int.Parse(row["Number"].ToString()) <= int.Parse(dr.Cells["Column_Number"].Value.ToString()) && !Funchant.Number_Neg && !_type)
                             {
-                                errCode += errCode == "" ? dr1["Code"].ToString() : "," + dr1["Code"].ToString();
+                                errCode += errCode == "" ? row["Code"].ToString() : "," + row["Code"].ToString();
                                 TotalNumber--;
                             }
                             else
@@ -93,7 +93,7 @@ namespace ConsoleApplication1
                     {
                         // The values must follow the grid's column order, with the quantity last.
                         // A new row starts at quantity 1.
-                        dataGridView1.Rows.Add(dr1["GoodsID"], dr1["Code"], dr1["Name"], dr1["BrandName"], dr1["ClassName"], dr1["Unit"], dr1["Price"],1);
+                        dataGridView1.Rows.Add(row["GoodsID"], row["Code"], row["Name"], row["BrandName"], row["ClassName"], row["Unit"], row["Price"],1);
                     }
                     TotalNumber++;
                 }

@@ -21,13 +21,13 @@ namespace ConsoleApplication1
             listBox1.Height = this.Height * 78 / 100;
         }
 
-        public void shown(String str,String str1,String str2)
+        public void shown(String sql,String displayMember,String valueMember)
         { 
-            // str runs as given, and str1 and str2 must name columns of its result.
-            DataTable dtTJ = SqlDAL.SQLTJ.SqlSelect(str);
+            // sql runs as given, and displayMember and valueMember must name columns of its result.
+            DataTable dtTJ = SqlDAL.SQLTJ.SqlSelect(sql);
             this.listBox1.DataSource = dtTJ;
-            this.listBox1.DisplayMember = str1;
-            this.listBox1.ValueMember = str2;
+            this.listBox1.DisplayMember = displayMember;
+            this.listBox1.ValueMember = valueMember;
         }
 
         private void GH_ZL_VisibleChanged(object sender, EventArgs e)

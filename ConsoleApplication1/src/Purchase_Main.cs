@@ -114,11 +114,11 @@ namespace ConsoleApplication1
             ToolStripButton button = (ToolStripButton) sender;
             // Every toolbar item is cast to ToolStripButton, so only buttons may be placed on
             // alToolStrip_Main.
-            foreach (ToolStripButton button2 in this.alToolStrip_Main.Items)
+            foreach (ToolStripButton item in this.alToolStrip_Main.Items)
             {
-                if (button2.Name != button.Name)
+                if (item.Name != button.Name)
                 {
-                    button2.Checked = false;
+                    item.Checked = false;
                 }
             }
             button.Checked = true;
@@ -163,15 +163,15 @@ namespace ConsoleApplication1
         /// </summary>
         public void showForm(BaseNormalForm form, FormZoomMode zoomMode)
         {
-            foreach (object obj2 in this.panel_Main.Controls)
+            foreach (object obj in this.panel_Main.Controls)
             {
-                if (obj2.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseNormalForm")
+                if (obj.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseNormalForm")
                 {
-                    ((BaseNormalForm) obj2).Close();
+                    ((BaseNormalForm) obj).Close();
                 }
-                else if (obj2.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseSkinForm")
+                else if (obj.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseSkinForm")
                 {
-                    ((BaseSkinForm) obj2).Close();
+                    ((BaseSkinForm) obj).Close();
                 }
             }
             this.panel_Main.Controls.Clear();

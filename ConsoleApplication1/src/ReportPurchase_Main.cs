@@ -56,13 +56,13 @@ namespace ConsoleApplication1
             ToolStripButton button = (ToolStripButton) sender;
             // The foreach casts every toolbar item to ToolStripButton. Adding any other kind of
             // item to alToolStrip_Main would throw InvalidCastException here.
-            foreach (ToolStripButton button2 in this.alToolStrip_Main.Items)
+            foreach (ToolStripButton item in this.alToolStrip_Main.Items)
             {
                 // Buttons are matched by Name, so the Name values must stay unique for the checked
                 // state to behave like radio buttons.
-                if (button2.Name != button.Name)
+                if (item.Name != button.Name)
                 {
-                    button2.Checked = false;
+                    item.Checked = false;
                 }
             }
             button.Checked = true;
@@ -96,18 +96,18 @@ namespace ConsoleApplication1
         /// </summary>
         public void showForm(BaseNormalForm form, FormZoomMode zoomMode)
         {
-            foreach (object obj2 in this.panel_Main.Controls)
+            foreach (object obj in this.panel_Main.Controls)
             {
                 // Only the immediate base type is compared, by its full name. A page two levels
                 // below BaseNormalForm or BaseSkinForm is not closed here and is only removed by
                 // the Clear below.
-                if (obj2.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseNormalForm")
+                if (obj.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseNormalForm")
                 {
-                    ((BaseNormalForm) obj2).Close();
+                    ((BaseNormalForm) obj).Close();
                 }
-                else if (obj2.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseSkinForm")
+                else if (obj.GetType().BaseType.ToString() == "JalmeRix.FormUI.BaseSkinForm")
                 {
-                    ((BaseSkinForm) obj2).Close();
+                    ((BaseSkinForm) obj).Close();
                 }
             }
             this.panel_Main.Controls.Clear();
