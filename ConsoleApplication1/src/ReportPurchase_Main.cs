@@ -117,7 +117,7 @@ namespace ConsoleApplication1
             form.TopLevel = false;
             if ((zoomMode == FormZoomMode.None) || (zoomMode == FormZoomMode.Vertical))
             {
-                // Centres the page horizontally. With a panel 799 wide (0x31f) and a form 600
+                // Centres the page horizontally. With a panel 799 wide and a form 600
                 // wide, x = 99. A form wider than the panel gets a negative x.
                 form.Location = new Point((this.panel_Main.Width - form.Width) / 2, 0);
             }
@@ -172,9 +172,9 @@ namespace ConsoleApplication1
             this.alToolStrip_Main.BackColor = Color.Transparent;
             this.alToolStrip_Main.Dock = DockStyle.None;
             this.alToolStrip_Main.Items.AddRange(new ToolStripItem[] { this.toolStripButton_Purchase });
-            this.alToolStrip_Main.Location = new Point(9, 0x1f);
+            this.alToolStrip_Main.Location = new Point(9, 31);
             this.alToolStrip_Main.Name = "alToolStrip_Main";
-            this.alToolStrip_Main.Size = new Size(0x5b, 0x52);
+            this.alToolStrip_Main.Size = new Size(91, 82);
             this.alToolStrip_Main.TabIndex = 4;
             this.alToolStrip_Main.Text = "alToolStrip1";
             this.toolStripButton_Purchase.AutoToolTip = false;
@@ -187,49 +187,49 @@ namespace ConsoleApplication1
             this.toolStripButton_Purchase.Margin = new Padding(0, 0, 0, 1);
             this.toolStripButton_Purchase.Name = "toolStripButton_Purchase";
             this.toolStripButton_Purchase.Padding = new Padding(5);
-            this.toolStripButton_Purchase.Size = new Size(0x4f, 0x51);
+            this.toolStripButton_Purchase.Size = new Size(79, 81);
             this.toolStripButton_Purchase.Text = "进货流水";
             this.toolStripButton_Purchase.TextImageRelation = TextImageRelation.ImageAboveText;
             this.toolStripButton_Purchase.Click += new EventHandler(this.toolStripButton_Item_Click);
             this.panel_Main.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panel_Main.BackColor = Color.White;
-            this.panel_Main.Location = new Point(6, 0x74);
+            this.panel_Main.Location = new Point(6, 116);
             this.panel_Main.Name = "panel_Main";
-            this.panel_Main.Size = new Size(0x31f, 0x197);
+            this.panel_Main.Size = new Size(799, 407);
             this.panel_Main.TabIndex = 13;
             this.ContextMenuStrip_Relogon.Items.AddRange(new ToolStripItem[] { this.ToolStripMenuItem_Relogon, this.ToolStripMenuItem_MasterReport });
             this.ContextMenuStrip_Relogon.Name = "ContextMenuStrip_Relogon";
-            this.ContextMenuStrip_Relogon.Size = new Size(0x8f, 0x30);
+            this.ContextMenuStrip_Relogon.Size = new Size(143, 48);
             this.ToolStripMenuItem_Relogon.Name = "ToolStripMenuItem_Relogon";
-            this.ToolStripMenuItem_Relogon.Size = new Size(0x8e, 0x16);
+            this.ToolStripMenuItem_Relogon.Size = new Size(142, 22);
             this.ToolStripMenuItem_Relogon.Text = "换班登陆";
             this.ToolStripMenuItem_MasterReport.Name = "ToolStripMenuItem_MasterReport";
-            this.ToolStripMenuItem_MasterReport.Size = new Size(0x8e, 0x16);
+            this.ToolStripMenuItem_MasterReport.Size = new Size(142, 22);
             this.ToolStripMenuItem_MasterReport.Text = "营业数据统计";
             this.label_Time.AutoSize = true;
             this.label_Time.BackColor = Color.Transparent;
-            this.label_Time.Location = new Point(0x293, 0x20e);
+            this.label_Time.Location = new Point(659, 526);
             this.label_Time.Name = "label_Time";
-            this.label_Time.Size = new Size(0x29, 12);
-            this.label_Time.TabIndex = 0x3f0;
+            this.label_Time.Size = new Size(41, 12);
+            this.label_Time.TabIndex = 1008;
             this.label_Time.Text = "label1";
             this.label_Master.AutoSize = true;
             this.label_Master.BackColor = Color.Transparent;
-            this.label_Master.Location = new Point(12, 0x20e);
+            this.label_Master.Location = new Point(12, 526);
             this.label_Master.Name = "label_Master";
-            this.label_Master.Size = new Size(0x4d, 12);
-            this.label_Master.TabIndex = 0x3ef;
+            this.label_Master.Size = new Size(77, 12);
+            this.label_Master.TabIndex = 1007;
             this.label_Master.Text = "label_Master";
-            this.timer1.Interval = 0x3e8;
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0, 0xc0, 0xc0);
+            this.BackColor = Color.FromArgb(0, 192, 192);
             this.BackgroundImage = (Image) resources.GetObject("$this.BackgroundImage");
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.BacklightImg = null;
             this.BacklightLTRB = new Rectangle(30, 160, 30, 50);
-            base.ClientSize = new Size(0x32c, 0x223);
+            base.ClientSize = new Size(812, 547);
             base.Controls.Add(this.label_Time);
             base.Controls.Add(this.label_Master);
             base.Controls.Add(this.panel_Main);
