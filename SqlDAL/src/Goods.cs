@@ -43,9 +43,9 @@ namespace SqlDAL
         /// 是否存在该记录
         /// </summary>
         /// <returns></returns>
-        public bool Exists(string Name)
+        public bool Exists(string Code)
         {
-            string strSql = "select * from Goods where Code='" + SQLTJ.SafeText(Name) + "'";
+            string strSql = "select * from Goods where Code='" + SQLTJ.SafeText(Code) + "'";
             DataTable dt = SQLTJ.SqlSelect(strSql);
             if (dt.Rows.Count>0)
             {
