@@ -20,7 +20,7 @@ namespace ConsoleApplication1
         /// </summary>
         bool _type = true;
         List<SqlDAL.GoodsPeriodInfo> GoodsDes = new List<GoodsPeriodInfo>();
-        PeriodInfo depositlog = new PeriodInfo();
+        PeriodInfo periodlog = new PeriodInfo();
         public FormGoods_PeriodAdd(bool type)
         {
             InitializeComponent();
@@ -114,7 +114,7 @@ namespace ConsoleApplication1
             }
             // The header takes the running total and the code shown on screen, so the label must
             // hold the current code at this point.
-            depositlog = new PeriodInfo(label_Code.Text, Program.CurrMaster.ID, Program.CurrMaster.Name, DateTime.Now, TotalNumber, _type ? 0 : 1);
+            periodlog = new PeriodInfo(label_Code.Text, Program.CurrMaster.ID, Program.CurrMaster.Name, DateTime.Now, TotalNumber, _type ? 0 : 1);
             GoodsDes = new List<GoodsPeriodInfo>();
             int number;
             foreach (DataGridViewRow dr in dataGridView1.Rows)
@@ -122,22 +122,22 @@ namespace ConsoleApplication1
                 number = 0;
                 if (int.TryParse(dr.Cells["Column_Number"].Value.ToString(), out number))
                 {
-                    GoodsDes.Add(new GoodsPeriodInfo(depositlog.Code, long.Parse(dr.Cells["id"].Value.ToString()), number));
+                    GoodsDes.Add(new GoodsPeriodInfo(periodlog.Code, long.Parse(dr.Cells["id"].Value.ToString()), number));
                 }
             }
             // On failure the grid and code are kept so the same order can be saved again, and the
             // log is written only after a successful save.
-            if (!new GoodsPeriod().Adds(depositlog, GoodsDes))
+            if (!new GoodsPeriod().Adds(periodlog, GoodsDes))
             {
                 MessageBox.Show("保存失败");
                 return;
             }
-            new SummaryLog().Add(new SummaryLogInfo("商品变动；订单号码：" + depositlog.Code, DateTime.Now, Program.CurrMaster, 0));
+            new SummaryLog().Add(new SummaryLogInfo("商品变动；订单号码：" + periodlog.Code, DateTime.Now, Program.CurrMaster, 0));
             MessageBox.Show("保存成功");
             GoodsDes = new List<GoodsPeriodInfo>();
             // The next code is "J" followed by 14 digits in the form yyyyMMddHHmmss.
             label_Code.Text = "J" + DateTime.Now.ToString("yyyyMMddHHmmss");
-            depositlog.Code = label_Code.Text;
+            periodlog.Code = label_Code.Text;
             dataGridView1.Rows.Clear();
             TotalNumber = 0;
             label_TotalNum.Text = "合计数量：" + TotalNumber.ToString();
@@ -182,8 +182,8 @@ namespace ConsoleApplication1
                 DataGridViewRow dr = dataGridView1.Rows[e.RowIndex];
                 // The quantity is checked against stock read now, not the stock seen when the row
                 // was added.
-                int Number = new GoodsStock().StockNumber(int.Parse(dr.Cells["ID"].FormattedValue.ToString()));
-                if (int.Parse(dr.Cells["Column_Number"].EditedFormattedValue.ToString()) > Number)
+                int stockNumber = new GoodsStock().StockNumber(int.Parse(dr.Cells["ID"].FormattedValue.ToString()));
+                if (int.Parse(dr.Cells["Column_Number"].EditedFormattedValue.ToString()) > stockNumber)
                 {
                     MessageBox.Show("库存数量不足！", "");
                     e.Cancel = true;
