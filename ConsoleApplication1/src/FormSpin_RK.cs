@@ -163,11 +163,11 @@ namespace ConsoleApplication1
                 // dividing by zero. Unit price is amount / quantity, e.g. 50.00 / 4 = 12.50.
                 if (intNum != 0)
                 {
-                    decimal dPrice = decimal.Parse(r.Cells["Column_Money"].Value.ToString());
-                    GoodsDes.Add(new GoodsDepositInfo(depositlog.Code, long.Parse(r.Cells["id"].Value.ToString()), dPrice / intNum, intNum, dPrice, false));
+                    decimal dMoney = decimal.Parse(r.Cells["Column_Money"].Value.ToString());
+                    GoodsDes.Add(new GoodsDepositInfo(depositlog.Code, long.Parse(r.Cells["id"].Value.ToString()), dMoney / intNum, intNum, dMoney, false));
                 }
             }            
-            if (!(new GoodsDeposit()).Adds(depositlog, GoodsDes))
+            if (!new GoodsDeposit().Adds(depositlog, GoodsDes))
             {
                 alLoadingProgress1.Visible = false;
                 alLoadingProgress1.Stop();
@@ -177,11 +177,11 @@ namespace ConsoleApplication1
             {
                 if (_type == 0)
                 {
-                    (new SummaryLog()).Add(new SummaryLogInfo("商品进货；订单号码：" + depositlog.Code, DateTime.Now, Program.CurrMaster, 0));
+                    new SummaryLog().Add(new SummaryLogInfo("商品进货；订单号码：" + depositlog.Code, DateTime.Now, Program.CurrMaster, 0));
                 }
                 else if (_type == 1)
                 {
-                    (new SummaryLog()).Add(new SummaryLogInfo("采购退货；订单号码：" + depositlog.Code, DateTime.Now, Program.CurrMaster, 0));
+                    new SummaryLog().Add(new SummaryLogInfo("采购退货；订单号码：" + depositlog.Code, DateTime.Now, Program.CurrMaster, 0));
                 }
                 alLoadingProgress1.Visible = false;
                 alLoadingProgress1.Stop();
@@ -315,8 +315,8 @@ namespace ConsoleApplication1
             {
                 DataGridViewRow RowSelect = dataGridView1.Rows[e.RowIndex];
                 
-                int stocknum = (new GoodsStock()).StockNumber(int.Parse(RowSelect.Cells["ID"].FormattedValue.ToString()));
-                if (int.Parse(RowSelect.Cells["Column_Number"].EditedFormattedValue.ToString()) > stocknum)
+                int stockNumber = new GoodsStock().StockNumber(int.Parse(RowSelect.Cells["ID"].FormattedValue.ToString()));
+                if (int.Parse(RowSelect.Cells["Column_Number"].EditedFormattedValue.ToString()) > stockNumber)
                 {
                     MessageBox.Show("库存数量不足！", "");
                     e.Cancel = true;
