@@ -163,7 +163,7 @@ namespace ConsoleApplication1
                 textBox_FieldName.Text = row.Cells[1].Value.ToString();
                 textBox_Field.Text = row.Cells[2].Value.ToString();
                 // The field name is locked while editing. Every path that leaves edit mode must
-                // re-enable it, as lines 102 and 205 do.
+                // re-enable it, as button_Add_Click and the save in button_Manage_Click do.
                 textBox_Field.Enabled = false;
                 comboBox_Type.SelectedIndex = typeSelectedIndex;
                 textBox_Info.Text = row.Cells["Column_M_Info"].Value.ToString();
